@@ -51,7 +51,7 @@ namespace ClassLibraryNotification
                 {
                     // A rule shows as enabled only when it is enabled and its action actually
                     // notifies; a NotifyType of None counts as disabled.
-                    DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = RuleCtrl.RuleEnabled && (ActionCtrl.NotifyType != NotifyType.None);
+                    DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = RuleCtrl.RuleEnabled && (ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.None);
                 }
                 else
                 {

@@ -136,7 +136,7 @@ namespace ClassLibraryNotification
                 {
                     // "Yes" is shown only when the rule is enabled and this action actually
                     // notifies. An enabled rule whose action is NoNotify shows blank.
-                    if (RuleCtrl.RuleEnabled && ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.NoNotify)
+                    if (RuleCtrl.RuleEnabled && ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.None)
                     {
                         DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = "Yes";
                     }
@@ -549,7 +549,7 @@ namespace ClassLibraryNotification
             {
                 if (ActionCtrl != null)
                 {
-                    if (RuleCtrl.RuleEnabled && ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.NoNotify)
+                    if (RuleCtrl.RuleEnabled && ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.None)
                     {
                         DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = "Yes";
                     }

@@ -168,7 +168,7 @@ namespace ClassLibraryNotification {
                             break;
                     }
                     break;
-                case ThreadJobType.GetDeviceData: // download device historic data
+                case ThreadJobType.RetrieveData: // download device historic data
                     ThreadJobStatus = e.JobStatus;
                     switch (ThreadJobStatus) {
                         case ThreadJobStatusType.Started:

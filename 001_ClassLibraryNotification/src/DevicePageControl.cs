@@ -105,7 +105,7 @@ namespace ClassLibraryNotification {
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
-                ThreadJobType.GetDeviceInfo.ToString() +
+                ThreadJobType.GetDeviceConfig.ToString() +
                 "..." +
                 ThreadJobStatusType.Queued.ToString() + "\n"
                 );
@@ -123,7 +123,7 @@ namespace ClassLibraryNotification {
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
-                ThreadJobType.GetDeviceInfo.ToString() +
+                ThreadJobType.GetDeviceConfig.ToString() +
                 "..." +
                 ThreadJobStatusType.Failed.ToString() + "\n"
                 );
@@ -145,7 +145,7 @@ namespace ClassLibraryNotification {
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
-                ThreadJobType.GetDeviceInfo.ToString() +
+                ThreadJobType.GetDeviceConfig.ToString() +
                 "..." +
                 ThreadJobStatusType.Completed.ToString() + "\n"
                 );

@@ -241,13 +241,13 @@ namespace ClassLibraryNotification
                     string RecipientName = string.Empty;
                     switch (JobCtrl.JobToDo)
                     {
-                        case MessageJobType.Mail:
+                        case MessageJobType.Email:
                             // Only the first TO recipient is named, so ListTO must hold at least
                             // one entry for the job type. For any other JobToDo the name stays
                             // empty.
                             RecipientName = JobCtrl.MailRecipientList.ListTO[0].Recipient.UserName;
                             break;
-                        case MessageJobType.Sms:
+                        case MessageJobType.SMS:
                             RecipientName = JobCtrl.SmsRecipientList.ListTO[0].Recipient.UserName;
                             break;
                     }

@@ -103,11 +103,11 @@ namespace ClassLibraryNotification
                 }
                 else if (RadioButtonSms.Checked)
                 {
-                    MsgActionDataCtrl.NotifyType = ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Sms;
+                    MsgActionDataCtrl.NotifyType = ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.SMS;
                 }
                 else if (RadioButtonTwitter.Checked)
                 {
-                    MsgActionDataCtrl.NotifyType = ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Tiwtter;
+                    MsgActionDataCtrl.NotifyType = ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Twitter;
                 }
                 else if (RadioButtonNone.Checked)
                 {
@@ -179,12 +179,12 @@ namespace ClassLibraryNotification
                                     RadioButtonEmail.Checked = true;
                                 }
                                 break;
-                            case ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Sms:
+                            case ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.SMS:
                                 {
                                     RadioButtonSms.Checked = true;
                                 }
                                 break;
-                            case ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Tiwtter:
+                            case ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Twitter:
                                 {
                                     RadioButtonTwitter.Checked = true;
                                 }

@@ -150,7 +150,7 @@ namespace ClassLibraryNotification
         private void ButtonAdd_Click(object sender, EventArgs e)
         {
             // A new action starts under the current rule with -1 as its own ID.
-            var actionData = new MsgActionDataControl(RuleID,-1,0,MsgActionDataControl.MsgNotifyType.Normal);
+            var actionData = new MsgActionDataControl(RuleID,-1,0,MsgActionDataControl.MsgNotifyType.None);
             MsgActionEditControl ctrl = AddMsgActionEditControl(actionData);
             ctrl.Focus();
             AdjustSize(ctrl);

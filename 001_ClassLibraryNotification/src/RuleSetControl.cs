@@ -1,4 +1,4 @@
-using CommonNodeArea;
+using static ClassLibraryNotification.CommonNodeArea;
 using System;
 using System.Collections.Generic;
 using System.IO;

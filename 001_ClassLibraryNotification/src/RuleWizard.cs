@@ -214,7 +214,7 @@ namespace ClassLibraryNotification {
 
                                 case DialogResult.OK:
                                     this.UserCtrl = sms.GetUserCtrl();
-                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.Sms;
+                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.SMS;
                                     state = WizardState.Finished;
                                     break;
                             }
@@ -251,7 +251,7 @@ namespace ClassLibraryNotification {
                                 this.CheckEmail();
                                 break;
 
-                            case MsgActionDataControl.MsgNotifyType.Sms:
+                            case MsgActionDataControl.MsgNotifyType.SMS:
                                 this.CheckSMS();
                                 break;
 

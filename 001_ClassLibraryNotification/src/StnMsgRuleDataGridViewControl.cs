@@ -43,7 +43,7 @@ namespace ClassLibraryNotification
                 // The Enabled box is shown checked only when the rule is enabled and the action
                 // actually notifies. A disabled rule, or NotifyType.None, shows unchecked.
                 if (ActionCtrl != null)
-                    this.DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = RuleCtrl.RuleEnabled && (ActionCtrl.NotifyType != NotifyTypeEnum.None);
+                    this.DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = RuleCtrl.RuleEnabled && (ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.None);
                 else
                     this.DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = false;
 

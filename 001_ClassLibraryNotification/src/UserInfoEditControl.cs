@@ -321,7 +321,7 @@ namespace ClassLibraryNotification
                 DialogResult drt = MessageBox.Show(sb.ToString(), "Test Email", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                 if (drt == DialogResult.OK)
                 {
-                    ClassLibraryGenericDevice.MessageJobControl mJob = new ClassLibraryGenericDevice.MessageJobControl(string.Empty, "Test Mail", MessageJobType.Mail);
+                    ClassLibraryGenericDevice.MessageJobControl mJob = new ClassLibraryGenericDevice.MessageJobControl(string.Empty, "Test Mail", MessageJobType.Email);
 
                     string[] emails = this.ComboBoxEmailAddress.Text.Split(new char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (var email in emails)

@@ -256,13 +256,13 @@ namespace NotifyMe {
         }
 
         private void BuildTree() {
-            String RootFolder = DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.RootFolder.ToString(), true);
+            String RootFolder = DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.Root.ToString(), true);
             this.ToolStripStatusLabelFolder.Text = RootFolder;
 
             this.TreeViewCtrl.Nodes.Clear();
 
             TreeNode rootNode = this.TreeViewCtrl.Nodes.Add(RegistryLibrary.ProjectTitleReg);
-            CommonNodeArea.RootNodeCtrl = new NotifyTreeNodeControl(NtfTreeNodeType.RootFolder, rootNode, RootFolder, ModelType.None);
+            CommonNodeArea.RootNodeCtrl = new NotifyTreeNodeControl(NtfTreeNodeType.Root, rootNode, RootFolder, ModelType.None);
             rootNode.Tag = CommonNodeArea.RootNodeCtrl;
 
             String UserFolder = Path.Combine(RootFolder, NtfTreeNodeType.User.ToString());
@@ -272,7 +272,7 @@ namespace NotifyMe {
             UserNode.Tag = CommonNodeArea.UserNodeCtrl;
             CommonNodeArea.UserNodeCtrl.UserSetCtrl.LoadFromXML();
 
-            String ModelFolder = Path.Combine(RootFolder, ModelType.GScloud.ToString());
+            String ModelFolder = Path.Combine(RootFolder, ModelType.GS_Cloud.ToString());
             // This is created up front so the GScloud model node exists even on a first run with
             // an empty root folder.
             DirectoryFunc.CheckFolderExists(ModelFolder);
@@ -454,7 +454,7 @@ namespace NotifyMe {
             this.ToolStripStatusLabelFolder.Text = CommonNodeArea.SelectedNodeCtrl.FullPath;
             NtfTreeNodeType nodeType = CommonNodeArea.SelectedNodeCtrl.NodeType;
             switch(nodeType) {
-                case NtfTreeNodeType.RootFolder:
+                case NtfTreeNodeType.Root:
                     NodeCtrl_to_GUI();
                     this.ButtonScan.Enabled = true;
                     this.ButtonAddDevice.Enabled = false;
@@ -546,7 +546,7 @@ namespace NotifyMe {
                 case ModelType.None:
                     break;
 
-                case ModelType.GScloud:
+                case ModelType.GS_Cloud:
                     FrmQueryGScloud FrmQuery = new FrmQueryGScloud();
                     if(FrmQuery.ShowDialog() == DialogResult.OK) {
 
