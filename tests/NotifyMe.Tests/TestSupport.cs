@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ClassLibraryNotification;
+
+namespace NotifyMe.Tests
+{
+    /// <summary>Runs test bodies on one long-lived thread, so that every form, timer and handle lives on the thread that pumps it.</summary>
+    static class Ui
+    {
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            new Thread(() => { foreach (Action Step in Work.GetConsumingEnumerable()) Step(); }) { IsBackground = true }.Start();
+        }
+
+        public static void Run(Action Body)
+        {
+            Exception Failure = null;
+            using (ManualResetEventSlim Done = new ManualResetEventSlim())
+            {
+                Work.Add(() => { try { Body(); } catch (Exception Ex) { Failure = Ex; } finally { Done.Set(); } });
+                Done.Wait();
+            }
+            if (Failure != null)
+                throw new Exception(Failure.Message, Failure);
+        }
+
+        /// <summary>Pumps the window messages until Done holds or the time is up.</summary>
+        public static bool PumpUntil(Func<bool> Done, int Milliseconds = 20000)
+        {
+            Stopwatch Clock = Stopwatch.StartNew();
+            while (!Done())
+            {
+                if (Clock.ElapsedMilliseconds > Milliseconds)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public static T Field<T>(object Owner, string Name)
+        {
+            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Owner);
+        }
+    }
+
+    /// <summary>
+    /// The stand-ins of stubs/ and Debian's aiosmtpd (a real SMTP server storing each mail in a
+    /// maildir), started once on free loopback ports; the settings are pointed at them.
+    /// </summary>
+    static class TestServices
+    {
+        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+        public static string StubData { get; private set; }
+        public static string MailDir { get; private set; }
+        public static int SmtpPort { get; private set; }
+        private static Process Stub, Smtp;
+
+        public static string NewFolder()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), "notifyme-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            return Folder;
+        }
+
+        public static int FreePort()
+        {
+            TcpListener Probe = new TcpListener(IPAddress.Loopback, 0);
+            Probe.Start();
+            int Port = ((IPEndPoint)Probe.LocalEndpoint).Port;
+            Probe.Stop();
+            return Port;
+        }
+
+        private static void WaitForPort(int Port)
+        {
+            for (int Try = 0; Try < 100; Try++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new TimeoutException("nothing listens on port " + Port);
+        }
+
+        public static void StartStandIns()
+        {
+            if (Stub != null)
+                return;
+            StubData = NewFolder();
+            foreach (string File in Directory.GetFiles(Path.Combine(Root, "stubs", "data")))
+                System.IO.File.Copy(File, Path.Combine(StubData, Path.GetFileName(File)));
+            int Port = FreePort();
+            Stub = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Root, "stubs", "bin", "Debug", "net48", "Stubs.exe") + "\" " + Port + " \"" + StubData + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            WaitForPort(Port);
+
+            NameValueCollection Settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Settings, false);
+            foreach (string Key in Settings.AllKeys)
+                Settings[Key] = Settings[Key].Replace(":18080", ":" + Port);
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Stub.Kill();
+        }
+
+        public static void StartSmtp()
+        {
+            if (Smtp != null)
+                return;
+            MailDir = NewFolder();
+            SmtpPort = FreePort();
+            Smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + SmtpPort + " -c aiosmtpd.handlers.Mailbox \"" + MailDir + "\"") { UseShellExecute = false });
+            WaitForPort(SmtpPort);
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Smtp.Kill();
+        }
+
+        public static string[] Mails()
+        {
+            string New = Path.Combine(MailDir, "new");
+            return Directory.Exists(New) ? Directory.GetFiles(New).Select(File.ReadAllText).ToArray() : new string[0];
+        }
+    }
+}
