@@ -116,7 +116,7 @@ namespace NotifyMe.Tests
         {
             if (Smtp != null)
                 return;
-            MailDir = NewFolder();
+            MailDir = Path.Combine(NewFolder(), "maildir");
             SmtpPort = FreePort();
             Smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + SmtpPort + " -c aiosmtpd.handlers.Mailbox \"" + MailDir + "\"") { UseShellExecute = false });
             WaitForPort(SmtpPort);
