@@ -133,6 +133,7 @@ namespace ClassLibraryNotification
 
                 SRuleWizard.ChannelSet = CommonNodeArea.SelectedNodeCtrl.DeviceCtrl.ChannelSet;
                 SRuleWizard.UserInfoSet = CommonNodeArea.UserNodeCtrl.UserSetCtrl.UserSet;
+                SRuleWizard.OnUserInfoChanged += CombinedMsgRuleDataGridViewCtrl_OnUserInfoChanged;
 
                 // Whether the recipient button is visible is passed to the wizard, so the wizard
                 // follows the same setting.

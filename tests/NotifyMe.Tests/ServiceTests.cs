@@ -25,7 +25,7 @@ namespace NotifyMe.Tests
             TestServices.StartStandIns();
             Ui.Run(() =>
             {
-                DeviceControl Device = NewDevice("KEY-1001-ABCD");
+                DeviceControl Device = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
                 ThreadResultControl Config = null, Data = null;
                 Device.OnConfigRetrieved += (sender, e) => Config = e;
                 Device.OnDataRetrieved += (sender, e) => Data = e;
@@ -71,7 +71,7 @@ namespace NotifyMe.Tests
                 Assert.True(Ui.PumpUntil(() => DataFailed));
                 Assert.False(Retrieved);
 
-                DeviceControl Unknown = NewDevice("KEY-1001-ABCD");
+                DeviceControl Unknown = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
                 Unknown.SerialNumber = "NO-SUCH-DEVICE";
                 bool ConfigFailed = false;
                 Unknown.OnConfigRetrievalFailed += (sender, e) => ConfigFailed = true;
