@@ -92,7 +92,7 @@ namespace ClassLibraryGenericDevice
             }
             catch (Exception Ex)
             {
-                Report(Job, ThreadJobStatusType.Failed, Job.JobToDo + " failed: " + Ex.Message);
+                Report(Job, ThreadJobStatusType.Failed, Job.JobToDo + " failed: " + Ex.GetBaseException().Message);
             }
         }
 

@@ -127,13 +127,13 @@ namespace NotifyMe.Tests
                 List<MessageResultControl> Results = StartMessageCenter(TestServices.SmtpPort);
                 UserInfoDataControl Alice = new UserInfoDataControl { UserName = "Alice", EmailAddress = "alice@example.com", SmsEmail = "5551234567@vtext.com", TwitterToken = "token-alice", TwitterSecret = "secret-alice" };
                 ChannelProcessorSet Fired = FiredChannel(Alice, MsgActionDataControl.MsgNotifyType.Email, MsgActionDataControl.MsgNotifyType.SMS, MsgActionDataControl.MsgNotifyType.Twitter);
-                int MailsBefore = TestServices.Mails().Length;
+                string[] MailsBefore = TestServices.Mails();
 
                 MessageCenter.FireChannelLevelMessage("GS1001", "Station 1", Fired);
                 Assert.True(Ui.PumpUntil(() => Results.Count(Result => Result.JobStatus != ThreadJobStatusType.Processing) == 3));
                 Assert.All(Results.Where(Result => Result.JobStatus != ThreadJobStatusType.Processing), Result => Assert.Equal(ThreadJobStatusType.Processed, Result.JobStatus));
 
-                string[] Mails = TestServices.Mails().Skip(MailsBefore).ToArray();
+                string[] Mails = TestServices.Mails().Except(MailsBefore).ToArray();
                 Assert.Contains(Mails, Mail => Mail.Contains("To: alice@example.com") && Mail.Contains("Subject: Station 1 - Temperature > 30") && Mail.Contains("Temperature is 31.2 C"));
                 Assert.Contains(Mails, Mail => Mail.Contains("To: 5551234567@vtext.com"));
                 Assert.Contains("@token-alice: Station 1: Temperature is 31.2 C", File.ReadAllText(Path.Combine(TestServices.StubData, "statuses.txt")));

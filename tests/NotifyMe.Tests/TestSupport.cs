@@ -50,9 +50,15 @@ namespace NotifyMe.Tests
             return true;
         }
 
+        /// <summary>A control or value that a form keeps in a private field (of its class or a base class).</summary>
         public static T Field<T>(object Owner, string Name)
         {
-            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Owner);
+            for (Type Class = Owner.GetType(); ; Class = Class.BaseType)
+            {
+                FieldInfo Found = Class.GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (Found != null)
+                    return (T)Found.GetValue(Owner);
+            }
         }
     }
 
