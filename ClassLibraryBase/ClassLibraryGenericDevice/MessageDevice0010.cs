@@ -75,12 +75,10 @@ namespace ClassLibraryGenericDevice
                 switch (Job.JobToDo)
                 {
                     case MessageJobType.Email:
-                        SendMail(Job, Job.MailRecipientList.ListTO.Select(To => To.Recipient.EmailAddress),
-                            Job.MailRecipientList.ListCC.Select(To => To.Recipient.EmailAddress),
-                            Job.MailRecipientList.ListBCC.Select(To => To.Recipient.EmailAddress));
+                        SendMail(Job, Job.MailRecipientList.ListTO, Job.MailRecipientList.ListCC, Job.MailRecipientList.ListBCC);
                         break;
                     case MessageJobType.SMS:
-                        SendMail(Job, Job.SmsRecipientList.ListTO.Select(To => To.Recipient.SmsEmail), new string[0], new string[0]);
+                        SendMail(Job, Job.SmsRecipientList.ListTO, new MessageJobRecipient[0], new MessageJobRecipient[0]);
                         break;
                     case MessageJobType.Twitter:
                         PostStatus(Job.TwitterRecipient, Job.MessageToGo.MsgBody);
@@ -96,23 +94,26 @@ namespace ClassLibraryGenericDevice
             }
         }
 
-        private static void SendMail(MessageJobControl Job, IEnumerable<string> To, IEnumerable<string> Cc, IEnumerable<string> Bcc)
+        private static void SendMail(MessageJobControl Job, IEnumerable<MessageJobRecipient> To, IEnumerable<MessageJobRecipient> Cc, IEnumerable<MessageJobRecipient> Bcc)
         {
             SenderInfo Smtp = Job.SmtpInfo;
             using (MailMessage Mail = new MailMessage { From = new MailAddress(Smtp.From), Subject = Job.MessageToGo.Subject, Body = Job.MessageToGo.MsgBody })
             using (SmtpClient Client = new SmtpClient(Smtp.SmtpServerAddress, Smtp.SmtpServerPort) { EnableSsl = Smtp.UseSSL, Timeout = 30000 })
             {
-                // An address field may hold several addresses separated by ';' or ','.
-                foreach (string Address in To.Where(Address => !string.IsNullOrWhiteSpace(Address)))
-                    Mail.To.Add(Address.Replace(';', ','));
-                foreach (string Address in Cc.Where(Address => !string.IsNullOrWhiteSpace(Address)))
-                    Mail.CC.Add(Address.Replace(';', ','));
-                foreach (string Address in Bcc.Where(Address => !string.IsNullOrWhiteSpace(Address)))
-                    Mail.Bcc.Add(Address.Replace(';', ','));
+                AddAddresses(Mail.To, To);
+                AddAddresses(Mail.CC, Cc);
+                AddAddresses(Mail.Bcc, Bcc);
                 if (!string.IsNullOrEmpty(Smtp.UserName))
                     Client.Credentials = new NetworkCredential(Smtp.UserName, Smtp.Password);
                 Client.Send(Mail);
             }
+        }
+
+        /// <summary>An address field may hold several addresses separated by ';' or ','.</summary>
+        private static void AddAddresses(MailAddressCollection List, IEnumerable<MessageJobRecipient> Recipients)
+        {
+            foreach (MessageJobRecipient Recipient in Recipients.Where(Recipient => !string.IsNullOrWhiteSpace(Recipient.Address)))
+                List.Add(Recipient.Address.Replace(';', ','));
         }
 
         private static void PostStatus(TwitterRecipientType Account, string Status)

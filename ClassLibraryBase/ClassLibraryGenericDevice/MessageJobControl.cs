@@ -14,34 +14,37 @@ namespace ClassLibraryGenericDevice
         ClassifyContract,
     }
 
-    public class EmailMessageJobRecipient
+    /// <summary>A recipient of a message job and the address the message goes to.</summary>
+    public abstract class MessageJobRecipient
     {
         public UserInfoDataControl Recipient { get; private set; }
 
-        public EmailMessageJobRecipient(UserInfoDataControl Recipient)
+        protected MessageJobRecipient(UserInfoDataControl Recipient)
         {
             this.Recipient = Recipient;
         }
 
+        public abstract string Address { get; }
+
         public override string ToString()
         {
-            return Recipient.UserName + " <" + Recipient.EmailAddress + ">";
+            return Recipient.UserName + " <" + Address + ">";
         }
     }
 
-    public class SmsMessageJobRecipient
+    public class EmailMessageJobRecipient : MessageJobRecipient
     {
-        public UserInfoDataControl Recipient { get; private set; }
+        public EmailMessageJobRecipient(UserInfoDataControl Recipient) : base(Recipient) { }
 
-        public SmsMessageJobRecipient(UserInfoDataControl Recipient)
-        {
-            this.Recipient = Recipient;
-        }
+        public override string Address { get { return Recipient.EmailAddress; } }
+    }
 
-        public override string ToString()
-        {
-            return Recipient.UserName + " <" + Recipient.SmsEmail + ">";
-        }
+    /// <summary>An SMS goes as an e-mail to the recipient's SMS gateway address.</summary>
+    public class SmsMessageJobRecipient : MessageJobRecipient
+    {
+        public SmsMessageJobRecipient(UserInfoDataControl Recipient) : base(Recipient) { }
+
+        public override string Address { get { return Recipient.SmsEmail; } }
     }
 
     public class MailRecipientListType
