@@ -71,6 +71,8 @@ namespace NotifyMe.Tests
             Assert.Equal((Hot.ID, "CH1", ">", 30.5, "Aux"), (Channel.ID, Channel.ParentID, Channel.Condition, Channel.Threshold, Channel.DataCategory));
             Assert.Equal(MsgActionDataControl.MsgNotifyType.SMS, Assert.Single(Channel.ActionSet).NotifyType);
             Assert.Equal(2, Alice.ActionList.Count);
+            Loaded.LinkUpRuleSet(LoadedChannels);
+            Assert.Equal(2, Alice.ActionList.Count);
         }
 
         [Theory]

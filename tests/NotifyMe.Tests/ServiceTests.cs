@@ -58,7 +58,7 @@ namespace NotifyMe.Tests
         }
 
         [Fact]
-        public void RefusedKeyOrUnknownDeviceEndsInFailedRetrievalNotInAHang()
+        public void RefusedKeyUnknownDeviceOrNoServiceEndsInFailedRetrievalNotInAHang()
         {
             TestServices.StartStandIns();
             Ui.Run(() =>
@@ -78,6 +78,14 @@ namespace NotifyMe.Tests
                 Unknown.GetConfig();
                 Assert.True(Ui.PumpUntil(() => ConfigFailed));
                 Assert.Equal(0, Unknown.ChannelSet.Count);
+
+                TestServices.StopStandIns();
+                DeviceControl Unanswered = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
+                bool NoAnswer = false;
+                Unanswered.OnConfigRetrievalFailed += (sender, e) => NoAnswer = true;
+                Unanswered.GetConfig();
+                Assert.True(Ui.PumpUntil(() => NoAnswer));
+                TestServices.StartStandIns();
             });
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -100,22 +99,31 @@ namespace NotifyMe.Tests
             throw new TimeoutException("nothing listens on port " + Port);
         }
 
+        /// <summary>
+        /// Starts the stand-ins on the port of the settings (test.sh writes a free one into the
+        /// test assembly's config before the run), with a copy of their data files.
+        /// </summary>
         public static void StartStandIns()
         {
-            if (Stub != null)
+            if (Stub != null && !Stub.HasExited)
                 return;
-            StubData = NewFolder();
-            foreach (string File in Directory.GetFiles(Path.Combine(Root, "stubs", "data")))
-                System.IO.File.Copy(File, Path.Combine(StubData, Path.GetFileName(File)));
-            int Port = FreePort();
+            if (StubData == null)
+            {
+                StubData = NewFolder();
+                foreach (string File in Directory.GetFiles(Path.Combine(Root, "stubs", "data")))
+                    System.IO.File.Copy(File, Path.Combine(StubData, Path.GetFileName(File)));
+            }
+            int Port = new Uri(ConfigurationManager.AppSettings["CloudServiceUrl"]).Port;
             Stub = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Root, "stubs", "bin", "Debug", "net48", "Stubs.exe") + "\" " + Port + " \"" + StubData + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             WaitForPort(Port);
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => { if (!Stub.HasExited) Stub.Kill(); };
+        }
 
-            NameValueCollection Settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Settings, false);
-            foreach (string Key in Settings.AllKeys)
-                Settings[Key] = Settings[Key].Replace(":18080", ":" + Port);
-            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Stub.Kill();
+        /// <summary>Stops the stand-ins, as a service that does not answer; StartStandIns starts them again.</summary>
+        public static void StopStandIns()
+        {
+            Stub.Kill();
+            Stub.WaitForExit();
         }
 
         public static void StartSmtp()
