@@ -31,13 +31,13 @@ namespace ClassLibraryGenericDataBase
         /// <summary>A new ID, larger than every ID handed out before (time based, so also across runs).</summary>
         public static long NewID()
         {
-            long Now = DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond;
-            long Last;
+            long Last, Next;
             do
             {
                 Last = Interlocked.Read(ref LastID);
-            } while (Interlocked.CompareExchange(ref LastID, Math.Max(Now, Last + 1), Last) != Last);
-            return Math.Max(Now, Last + 1);
+                Next = Math.Max(DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond, Last + 1);
+            } while (Interlocked.CompareExchange(ref LastID, Next, Last) != Last);
+            return Next;
         }
 
         public long ID { get; set; }
