@@ -135,7 +135,7 @@ namespace ClassLibraryNotification
                 if (ActionCtrl != null)
                 {
                     // "Yes" is shown only when the rule is enabled and this action actually
-                    // notifies. An enabled rule whose action is NoNotify shows blank.
+                    // notifies. An enabled rule whose action is None shows blank.
                     if (RuleCtrl.RuleEnabled && ActionCtrl.NotifyType != MsgActionDataControl.MsgNotifyType.None)
                     {
                         DataGridViewRules[ColRuleEnabled.Index, RowIndex].Value = "Yes";

@@ -97,7 +97,7 @@ namespace ClassLibraryNotification {
             ThreadJobStatusType ThreadJobStatus;
 
             switch (ThreadJobType) {
-                case ThreadJobType.GetDeviceConfig: // download device config
+                case ThreadJobType.GetDeviceInfo: // download device config
                     ThreadJobStatus = e.JobStatus;
                     switch (ThreadJobStatus) {
                         case ThreadJobStatusType.Started:

@@ -105,7 +105,7 @@ namespace ClassLibraryNotification {
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
-                ThreadJobType.GetDeviceConfig.ToString() +
+                ThreadJobType.GetDeviceInfo.ToString() +
                 "..." +
                 ThreadJobStatusType.Queued.ToString() + "\n"
                 );
@@ -123,7 +123,7 @@ namespace ClassLibraryNotification {
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
-                ThreadJobType.GetDeviceConfig.ToString() +
+                ThreadJobType.GetDeviceInfo.ToString() +
                 "..." +
                 ThreadJobStatusType.Failed.ToString() + "\n"
                 );
@@ -145,7 +145,7 @@ namespace ClassLibraryNotification {
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
-                ThreadJobType.GetDeviceConfig.ToString() +
+                ThreadJobType.GetDeviceInfo.ToString() +
                 "..." +
                 ThreadJobStatusType.Completed.ToString() + "\n"
                 );

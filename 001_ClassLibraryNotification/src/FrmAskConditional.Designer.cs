@@ -22,6 +22,8 @@ namespace ClassLibraryNotification
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.PanelChannelAddDel = new System.Windows.Forms.Panel();
@@ -183,5 +185,7 @@ namespace ClassLibraryNotification
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownThreshold)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

@@ -17,6 +17,8 @@ namespace ClassLibraryNotification
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.PanelChannelAddDel = new System.Windows.Forms.Panel();
@@ -128,5 +130,7 @@ namespace ClassLibraryNotification
             this.GroupBoxMailPicker.PerformLayout();
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

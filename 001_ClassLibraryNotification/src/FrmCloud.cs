@@ -29,7 +29,7 @@ namespace ClassLibraryNotification
                 base.SendToBack();
             }
 
-            ThreadJobControl JobQueue1 = new ThreadJobControl(ThreadJobType.GetDeviceConfig);
+            ThreadJobControl JobQueue1 = new ThreadJobControl(ThreadJobType.GetDeviceInfo);
             JobQueue1.ConnectInfo = ConnectInfo;
 
             // The Stop job is queued right after the real job so the worker ends once that job is

@@ -252,7 +252,7 @@ namespace ClassLibraryNotification
                             break;
                     }
                     
-                    // For example "ST1\tMail [ Bob ] \tbody", using the flattened body from the
+                    // For example "ST1\tEmail [ Bob ] \tbody", using the flattened body from the
                     // line above.
                     string msgComposed = JobCtrl.StationName + "\t" + JobCtrl.JobToDo + " [ " + RecipientName + " ] \t" + msg;
 

@@ -14,6 +14,8 @@ namespace ClassLibraryNotification
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.CloudSettingCtrl = new ClassLibraryNotification.CloudSettingControl();
@@ -83,5 +85,7 @@ namespace ClassLibraryNotification
             this.PanelButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

@@ -11,6 +11,8 @@ namespace ClassLibraryNotification
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.UserSetEditCtrl = new FrmUserEditor.UserSetEditControl();
@@ -39,5 +41,7 @@ namespace ClassLibraryNotification
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmUserEditor_FormClosing);
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

@@ -23,7 +23,7 @@ namespace ClassLibraryNotification
 
         public static string GetLogFolder()
         {
-            string FolderName = Path.Combine(DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.Root.ToString(), true), NtfTreeNodeType.Log.ToString());
+            string FolderName = Path.Combine(DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.RootFolder.ToString(), true), NtfTreeNodeType.Log.ToString());
             DirectoryFunc.CheckFolderExists(FolderName);
             return FolderName;
         }

@@ -158,7 +158,7 @@ namespace ClassLibraryNotification
                                     }
                                 });
                                 break;
-                            case MsgActionDataControl.MsgNotifyType.SMS:
+                            case MsgActionDataControl.MsgNotifyType.Sms:
                                 MessageCenter.AddQueue(new MessageJobControl(StationCode, StationName, MessageJobType.SMS)
                                 {
                                     SmsRecipientList =
@@ -238,7 +238,7 @@ namespace ClassLibraryNotification
                                             }
                                         });
                                         break;
-                                    case MsgActionDataControl.MsgNotifyType.SMS:
+                                    case MsgActionDataControl.MsgNotifyType.Sms:
                                         MessageCenter.AddQueue(new MessageJobControl(StationCode, StationName, MessageJobType.SMS)
                                         {
                                             SmsRecipientList =

@@ -103,7 +103,7 @@ namespace ClassLibraryNotification
                 }
                 else if (RadioButtonSms.Checked)
                 {
-                    MsgActionDataCtrl.NotifyType = ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.SMS;
+                    MsgActionDataCtrl.NotifyType = ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Sms;
                 }
                 else if (RadioButtonTwitter.Checked)
                 {
@@ -179,7 +179,7 @@ namespace ClassLibraryNotification
                                     RadioButtonEmail.Checked = true;
                                 }
                                 break;
-                            case ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.SMS:
+                            case ClassLibraryGenericDataBase.MsgActionDataControl.MsgNotifyType.Sms:
                                 {
                                     RadioButtonSms.Checked = true;
                                 }

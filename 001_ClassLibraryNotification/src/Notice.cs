@@ -73,7 +73,7 @@ namespace ClassLibraryNotification
     /// </summary>
     public enum NtfTreeNodeType
     {
-        Root,
+        RootFolder,
         Log,
         User,
         Model,

@@ -214,7 +214,7 @@ namespace ClassLibraryNotification {
 
                                 case DialogResult.OK:
                                     this.UserCtrl = sms.GetUserCtrl();
-                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.SMS;
+                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.Sms;
                                     state = WizardState.Finished;
                                     break;
                             }
@@ -251,7 +251,7 @@ namespace ClassLibraryNotification {
                                 this.CheckEmail();
                                 break;
 
-                            case MsgActionDataControl.MsgNotifyType.SMS:
+                            case MsgActionDataControl.MsgNotifyType.Sms:
                                 this.CheckSMS();
                                 break;
 

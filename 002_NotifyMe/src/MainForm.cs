@@ -256,13 +256,13 @@ namespace NotifyMe {
         }
 
         private void BuildTree() {
-            String RootFolder = DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.Root.ToString(), true);
+            String RootFolder = DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.RootFolder.ToString(), true);
             this.ToolStripStatusLabelFolder.Text = RootFolder;
 
             this.TreeViewCtrl.Nodes.Clear();
 
             TreeNode rootNode = this.TreeViewCtrl.Nodes.Add(RegistryLibrary.ProjectTitleReg);
-            CommonNodeArea.RootNodeCtrl = new NotifyTreeNodeControl(NtfTreeNodeType.Root, rootNode, RootFolder, ModelType.None);
+            CommonNodeArea.RootNodeCtrl = new NotifyTreeNodeControl(NtfTreeNodeType.RootFolder, rootNode, RootFolder, ModelType.None);
             rootNode.Tag = CommonNodeArea.RootNodeCtrl;
 
             String UserFolder = Path.Combine(RootFolder, NtfTreeNodeType.User.ToString());
@@ -454,7 +454,7 @@ namespace NotifyMe {
             this.ToolStripStatusLabelFolder.Text = CommonNodeArea.SelectedNodeCtrl.FullPath;
             NtfTreeNodeType nodeType = CommonNodeArea.SelectedNodeCtrl.NodeType;
             switch(nodeType) {
-                case NtfTreeNodeType.Root:
+                case NtfTreeNodeType.RootFolder:
                     NodeCtrl_to_GUI();
                     this.ButtonScan.Enabled = true;
                     this.ButtonAddDevice.Enabled = false;

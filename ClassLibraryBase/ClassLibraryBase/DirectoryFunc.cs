@@ -5,7 +5,7 @@ namespace ClassLibraryBase
 {
     public class DirectoryFunc
     {
-        /// <summary>The project's folder Name under the given special folder, e.g. ~/NotifyMe/Root.</summary>
+        /// <summary>The project's folder Name under the given special folder, e.g. ~/NotifyMe/RootFolder.</summary>
         public static string GetProjectFolder(Environment.SpecialFolder SpecialFolder, string Name, bool Create)
         {
             string Folder = Path.Combine(Environment.GetFolderPath(SpecialFolder), RegistryLibrary.ProjectNameReg, Name);

@@ -86,6 +86,7 @@ namespace ClassLibraryGenericDataBase
                 if (Rule.RuleEnabled && Rule.IsMet(Value))
                 {
                     Rule.IsTriggered = true;
+                    Rule.TriggeringTime = Time;
                     TriggeringValue = Value;
                 }
             }

@@ -13,6 +13,8 @@ namespace ClassLibraryGenericDataBase
         public string ParentID { get; set; }
         public double Threshold { get; set; }
         public string DataCategory { get; set; }
+        /// <summary>The time of the reading that fired the rule, shown by the DateTime marker.</summary>
+        public DateTime TriggeringTime { get; set; }
 
         public ChnlMsgRuleDataControl(string ParentID, long ID, bool RuleEnabled, double Threshold, string Condition, string FormattedMessage, string DataCategory)
             : base(ID, RuleEnabled, Condition, FormattedMessage)
@@ -58,7 +60,7 @@ namespace ClassLibraryGenericDataBase
             if (string.IsNullOrWhiteSpace(FormattedMessage))
                 return StationName + ": " + AliasName + " is " + Value + " (" + Condition + " " + Threshold + ")";
             return ReplaceMarkers(FormattedMessage, Name =>
-                Name == StationNameMarker ? StationName : Name == DateTimeMarker ? DateTime.Now.ToString(MomentFormat) : Name == AliasName ? Value : null);
+                Name == StationNameMarker ? StationName : Name == DateTimeMarker ? TriggeringTime.ToString(MomentFormat) : Name == AliasName ? Value : null);
         }
     }
 

@@ -9,7 +9,7 @@ namespace ClassLibraryGenericDataBase
         {
             None,
             Email,
-            SMS,
+            Sms,
             Twitter,
         }
 

@@ -35,8 +35,6 @@ namespace ClassLibraryGenericDevice
             Worker = new JobQueueThread<ThreadJobControl>(Execute, () => JobQueueThread<ThreadJobControl>.Post(this.ParentCtrl, () => OnThreadTerminated?.Invoke(this, EventArgs.Empty)));
         }
 
-        public bool IsThreadRunning { get { return Worker.IsRunning; } }
-
         public void AddQueue(ThreadJobControl Job)
         {
             Worker.Add(Job);
@@ -63,7 +61,7 @@ namespace ClassLibraryGenericDevice
             Report(Job, ThreadJobStatusType.Started, Job.ConnectInfo.CloudInfo.SerialNumber);
             try
             {
-                if (Job.JobToDo == ThreadJobType.GetDeviceConfig)
+                if (Job.JobToDo == ThreadJobType.GetDeviceInfo)
                     GetConfig(Job);
                 else
                     GetData(Job);

@@ -8,7 +8,7 @@ namespace ClassLibraryGenericDevice
     public enum ThreadJobType
     {
         Stop,
-        GetDeviceConfig,
+        GetDeviceInfo,
         RetrieveData,
     }
 

@@ -31,7 +31,7 @@ namespace NotifyMe.Tests
         private static ChnlMsgRuleDataControl AddChannelRule(ChannelProcessor Channel, string Condition, double Threshold, UserInfoDataControl To)
         {
             ChnlMsgRuleDataControl Rule = new ChnlMsgRuleDataControl(Channel.TableName, -1, true, Threshold, Condition, "", "Aux");
-            Rule.ActionSet.Add(new MsgActionDataControl(Rule.ID, -1, To.ID, MsgActionDataControl.MsgNotifyType.SMS) { UserCtrl = To });
+            Rule.ActionSet.Add(new MsgActionDataControl(Rule.ID, -1, To.ID, MsgActionDataControl.MsgNotifyType.Sms) { UserCtrl = To });
             Channel.RuleSet.Add(Rule);
             return Rule;
         }
@@ -69,7 +69,7 @@ namespace NotifyMe.Tests
             ChnlMsgRuleDataControl Channel = Assert.Single(LoadedChannels.GetChannelByNumber(1).RuleSet);
             Assert.Empty(LoadedChannels.GetChannelByNumber(2).RuleSet);
             Assert.Equal((Hot.ID, "CH1", ">", 30.5, "Aux"), (Channel.ID, Channel.ParentID, Channel.Condition, Channel.Threshold, Channel.DataCategory));
-            Assert.Equal(MsgActionDataControl.MsgNotifyType.SMS, Assert.Single(Channel.ActionSet).NotifyType);
+            Assert.Equal(MsgActionDataControl.MsgNotifyType.Sms, Assert.Single(Channel.ActionSet).NotifyType);
             Assert.Equal(2, Alice.ActionList.Count);
             Loaded.LinkUpRuleSet(LoadedChannels);
             Assert.Equal(2, Alice.ActionList.Count);
@@ -118,26 +118,32 @@ namespace NotifyMe.Tests
         }
 
         [Fact]
-        public void CheckDataPushesRecordsOldestFirstFiresOnTheCrossingReadingAndSkipsUnknownFields()
+        public void CheckDataPushesRecordsOldestFirstAndTheMessageShowsTheLastCrossingReadingAtItsLocalOrStandardTime()
         {
             ChannelProcessorSet Set = Channels();
             ChannelProcessor Temperature = Set.GetChannelByNumber(1);
             ChnlMsgRuleDataControl Hot = AddChannelRule(Temperature, ">", 30, new UserInfoDataControl());
+            Hot.FormattedMessage = M + "Temperature" + M + " at " + M + "DateTime" + M;
             ChnlMsgRuleDataControl Humid = AddChannelRule(Set.GetChannelByNumber(2), ">", 0, new UserInfoDataControl());
-            DateTime Now = DateTime.Now;
+            // As the cloud gives them: newest first; the local time is an hour ahead of the standard time.
+            DateTime Standard = new DateTime(2026, 7, 1, 10, 0, 0);
             GsCloudFieldDef Field = new GsCloudFieldDef { FieldId = "CH1", FieldName = "Temperature" };
-            foreach (double Value in new[] { 29.0, 31.25, 28.0 })
-                Field.Data.Add(new GsCloudDataRecord { LocalTime = Now, StandardTime = Now, Data = Value });
+            foreach (double Value in new[] { 29.0, 31.25, 30.5 })
+            {
+                Standard = Standard.AddMinutes(-5);
+                Field.Data.Add(new GsCloudDataRecord { LocalTime = Standard.AddHours(1), StandardTime = Standard, Data = Value });
+            }
             GsCloudFieldDef Unknown = new GsCloudFieldDef { FieldId = "CH9", FieldName = "Elsewhere" };
             Unknown.Data.Add(new GsCloudDataRecord { Data = 99 });
+            RuleSetControl Rules = new RuleSetControl(TestServices.NewFolder());
 
-            new RuleSetControl(TestServices.NewFolder()).CheckData("GS1001", "Station 1", true, Set, new List<GsCloudFieldDef> { Unknown, Field });
-
-            Assert.True(Hot.IsTriggered);
-            Assert.False(Humid.IsTriggered);
-            string Body = Hot.MsgBody("Station 1", Temperature.AliasName, Temperature.FormatValue);
-            Assert.Contains("Temperature", Body);
-            Assert.Contains("31.3 C", Body);
+            foreach (bool DayLightSaving in new[] { true, false })
+            {
+                Rules.CheckData("GS1001", "Station 1", DayLightSaving, Set, new List<GsCloudFieldDef> { Unknown, Field });
+                Assert.True(Hot.IsTriggered);
+                Assert.False(Humid.IsTriggered);
+                Assert.Equal("31.3 C at 2026-07-01 " + (DayLightSaving ? "10:50:00" : "09:50:00"), Hot.MsgBody("Station 1", Temperature.AliasName, Temperature.FormatValue));
+            }
         }
 
         [Fact]
