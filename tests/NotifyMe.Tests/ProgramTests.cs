@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLibraryBase;
+using ClassLibraryCloudProcessors;
 using ClassLibraryGenericDataBase;
 using ClassLibraryNotification;
 using Xunit;
@@ -50,7 +52,7 @@ namespace NotifyMe.Tests
 
         private static string ModelFolder
         {
-            get { return Path.Combine(DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.Root.ToString(), true), ModelType.GS_Cloud.ToString()); }
+            get { return Path.Combine(DirectoryFunc.GetProjectFolder(Environment.SpecialFolder.Personal, NtfTreeNodeType.RootFolder.ToString(), true), ModelType.GS_Cloud.ToString()); }
         }
 
         [Fact]
@@ -115,13 +117,23 @@ namespace NotifyMe.Tests
                 DevicePageControl Page = Ui.Field<DevicePageControl>(Main, "PageCtrlDevice");
                 Ui.Field<Button>(Page, "ButtonGetConfig").PerformClick();
                 DataGridView Channels = Ui.Field<DataGridView>(Page, "DataGridViewChannel");
-                Assert.True(Ui.PumpUntil(() => Channels.Rows.Count == 3));
-                Assert.Equal("Temperature", Channels[2, 0].Value);
-
                 RichTextBox Output = Ui.Field<RichTextBox>(Page, "RichTextBoxDeviceOptr");
+                Assert.True(Ui.PumpUntil(() => Output.Text.Contains("GetDeviceInfo...Completed")));
+                Assert.Equal(new[] { "Temperature", "Humidity", "Battery" }, Channels.Rows.Cast<DataGridViewRow>().Select(Row => Row.Cells[2].Value));
+                Assert.Contains("Time Zone  : America/New_York\nTime Offset: -05:00", Ui.Field<RichTextBox>(Page, "RichTextBoxDeviceInfo").Text);
+
+                DeviceControl Cloud = CommonNodeArea.SelectedNodeCtrl.DeviceCtrl;
+                List<GsCloudFieldDef> Fields = null;
+                Cloud.OnDataRetrieved += (sender, e) => Fields = (List<GsCloudFieldDef>)e.JobCtrl.DataRetrievalJob.JobResultDataTag;
                 Ui.Field<Button>(Page, "ButtonRetrieveData").PerformClick();
                 Assert.True(Ui.PumpUntil(() => Output.Text.Contains("RetrieveData...Completed")));
                 Assert.Contains("CH1/Temperature - RecCnt: 3", Output.Text);
+                // The cloud gives the records newest first, with the times of the device's zone.
+                GsCloudDataRecord[] Records = Fields.Single(Field => Field.FieldId == "CH1").Data.ToArray();
+                Assert.Equal(Records.Select(Record => Record.EpochMilli).OrderByDescending(Milli => Milli), Records.Select(Record => Record.EpochMilli));
+                DateTime Utc = new DateTime(1970, 1, 1).AddMilliseconds(Records[0].EpochMilli);
+                Assert.Equal((Utc.AddHours(-5), TimeZoneInfo.ConvertTimeFromUtc(Utc, TimeZoneInfo.FindSystemTimeZoneById("America/New_York"))), (Records[0].StandardTime, Records[0].LocalTime));
+                Assert.Equal(Records[0].EpochMilli, Cloud.LastRecUtc);
                 Close(Main);
                 Assert.Contains("<ChnlName>CH3</ChnlName>", File.ReadAllText(UtilityFunc.GetDeviceXmlFileName(Device)));
             });

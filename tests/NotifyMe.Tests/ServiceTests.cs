@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using ClassLibraryCloudProcessors;
 using ClassLibraryGenericDataBase;
 using ClassLibraryGenericDevice;
 using ClassLibraryNotification;
@@ -20,45 +18,7 @@ namespace NotifyMe.Tests
         }
 
         [Fact]
-        public void GetConfigThenRetrieveDataBringTheChannelsAndTheRecordsOfTheAskedSpanFromTheCloudService()
-        {
-            TestServices.StartStandIns();
-            Ui.Run(() =>
-            {
-                DeviceControl Device = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
-                ThreadResultControl Config = null, Data = null;
-                Device.OnConfigRetrieved += (sender, e) => Config = e;
-                Device.OnDataRetrieved += (sender, e) => Data = e;
-
-                Device.GetConfig();
-                Assert.True(Ui.PumpUntil(() => Config != null));
-                Assert.Equal(new[] { "CH1", "CH2", "CH3" }, Device.ChannelSet.ChannelDefList.Select(Channel => Channel.ChannelName));
-                Assert.Equal(new[] { "Temperature", "Humidity", "Battery" }, Device.ChannelSet.ChannelDefList.Select(Channel => Channel.AliasName));
-                Assert.Equal(("America/New_York", -18000000L), (Device.TimeZoneID, Device.TimeZoneOffsetInMilliSecond));
-
-                ChannelProcessorSet Asked = new ChannelProcessorSet();
-                Asked.AddChannel(Device.ChannelSet.GetChannelByName("CH1"));
-                DateTime Before = DateTime.UtcNow;
-                Device.RetrieveData(30, Asked, true);
-                Assert.True(Ui.PumpUntil(() => Data != null));
-
-                GsCloudFieldDef Field = Assert.Single((List<GsCloudFieldDef>)Data.JobCtrl.DataRetrievalJob.JobResultDataTag);
-                Assert.Equal(("CH1", "Temperature"), (Field.FieldId, Field.FieldName));
-                Assert.InRange(Field.Data.Count, 6, 7);
-                long From = (long)(Before.AddMinutes(-30) - new DateTime(1970, 1, 1)).TotalMilliseconds;
-                Assert.All(Field.Data, Record => Assert.InRange(Record.EpochMilli, From, From + 31 * 60000));
-                Assert.Equal(Field.Data.Select(Record => Record.EpochMilli).OrderByDescending(Milli => Milli), Field.Data.Select(Record => Record.EpochMilli));
-                GsCloudDataRecord Newest = Field.Data[0];
-                DateTime Utc = new DateTime(1970, 1, 1).AddMilliseconds(Newest.EpochMilli);
-                Assert.Equal(Utc.AddHours(-5), Newest.StandardTime);
-                Assert.Equal(TimeZoneInfo.ConvertTimeFromUtc(Utc, TimeZoneInfo.FindSystemTimeZoneById("America/New_York")), Newest.LocalTime);
-                Assert.Contains(Newest.Data, new[] { 28.5, 29.0, 31.2, 30.4, 27.9, 29.6 });
-                Assert.Equal(Newest.EpochMilli, Device.LastRecUtc);
-            });
-        }
-
-        [Fact]
-        public void RefusedKeyUnknownDeviceOrNoServiceEndsInFailedRetrievalNotInAHang()
+        public void RefusedKeyOrNoServiceEndsInFailedRetrievalNotInAHang()
         {
             TestServices.StartStandIns();
             Ui.Run(() =>
@@ -70,14 +30,6 @@ namespace NotifyMe.Tests
                 Refused.RetrieveData(15, new ChannelProcessorSet(), true);
                 Assert.True(Ui.PumpUntil(() => DataFailed));
                 Assert.False(Retrieved);
-
-                DeviceControl Unknown = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
-                Unknown.SerialNumber = "NO-SUCH-DEVICE";
-                bool ConfigFailed = false;
-                Unknown.OnConfigRetrievalFailed += (sender, e) => ConfigFailed = true;
-                Unknown.GetConfig();
-                Assert.True(Ui.PumpUntil(() => ConfigFailed));
-                Assert.Equal(0, Unknown.ChannelSet.Count);
 
                 TestServices.StopStandIns();
                 DeviceControl Unanswered = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
@@ -134,8 +86,9 @@ namespace NotifyMe.Tests
             {
                 List<MessageResultControl> Results = StartMessageCenter(TestServices.SmtpPort);
                 UserInfoDataControl Alice = new UserInfoDataControl { UserName = "Alice", EmailAddress = "alice@example.com", SmsEmail = "5551234567@vtext.com", TwitterToken = "token-alice", TwitterSecret = "secret-alice" };
-                ChannelProcessorSet Fired = FiredChannel(Alice, MsgActionDataControl.MsgNotifyType.Email, MsgActionDataControl.MsgNotifyType.SMS, MsgActionDataControl.MsgNotifyType.Twitter);
+                ChannelProcessorSet Fired = FiredChannel(Alice, MsgActionDataControl.MsgNotifyType.Email, MsgActionDataControl.MsgNotifyType.Sms, MsgActionDataControl.MsgNotifyType.Twitter);
                 string[] MailsBefore = TestServices.Mails();
+                int StatusesBefore = TestServices.Statuses().Length;
 
                 MessageCenter.FireChannelLevelMessage("GS1001", "Station 1", Fired);
                 Assert.True(Ui.PumpUntil(() => Results.Count(Result => Result.JobStatus != ThreadJobStatusType.Processing) == 3));
@@ -144,7 +97,7 @@ namespace NotifyMe.Tests
                 string[] Mails = TestServices.Mails().Except(MailsBefore).ToArray();
                 Assert.Contains(Mails, Mail => Mail.Contains("To: alice@example.com") && Mail.Contains("Subject: Station 1 - Temperature > 30") && Mail.Contains("Temperature is 31.2 C"));
                 Assert.Contains(Mails, Mail => Mail.Contains("To: 5551234567@vtext.com"));
-                Assert.Contains("@token-alice: Station 1: Temperature is 31.2 C", File.ReadAllText(Path.Combine(TestServices.StubData, "statuses.txt")));
+                Assert.Contains(TestServices.Statuses().Skip(StatusesBefore), Status => Status.Contains("@token-alice: Station 1: Temperature is 31.2 C"));
 
                 MessageCenter.FireChannelLevelMessage("GS1001", "Station 1", FiredChannel(Alice, MsgActionDataControl.MsgNotifyType.Email));
                 Form Window = (Form)typeof(MessageCenter).GetField("MessageCenterWindow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

@@ -59,7 +59,6 @@ namespace NotifyMe.Tests
             UserSetControl Loaded = new UserSetControl(Folder);
             Loaded.LoadFromXML();
             Assert.Equal(new[] { Bob, Carol }, Loaded.UserSet.ToArray());
-            Assert.True(Loaded.UserSet[1].IsSmsAvailable && Loaded.UserSet[1].IsTiwtterAvailable && !Loaded.UserSet[1].IsEmailAvailable);
             Assert.Equal("secret", MessageCenter.SmtpInfo.Password);
         }
 

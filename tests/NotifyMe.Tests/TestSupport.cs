@@ -137,6 +137,13 @@ namespace NotifyMe.Tests
             AppDomain.CurrentDomain.DomainUnload += (sender, e) => Smtp.Kill();
         }
 
+        /// <summary>The statuses posted to the Twitter stand-in, oldest first.</summary>
+        public static string[] Statuses()
+        {
+            string Posted = Path.Combine(StubData, "statuses.txt");
+            return File.Exists(Posted) ? File.ReadAllLines(Posted) : new string[0];
+        }
+
         public static string[] Mails()
         {
             string New = Path.Combine(MailDir, "new");
