@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace ClassLibraryBase
@@ -33,11 +32,7 @@ namespace ClassLibraryBase
 
         public static string MainProgramVersion
         {
-            get
-            {
-                Assembly Program = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
-                return Program.GetName().Version.ToString();
-            }
+            get { return RegistryLibrary.Program.GetName().Version.ToString(); }
         }
 
         public static void ShowException(Exception Ex)

@@ -37,7 +37,8 @@ namespace ClassLibraryBase
 
     public class RegistryLibrary
     {
-        private static System.Reflection.Assembly Program
+        /// <summary>The running program's assembly.</summary>
+        internal static System.Reflection.Assembly Program
         {
             get { return System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly(); }
         }

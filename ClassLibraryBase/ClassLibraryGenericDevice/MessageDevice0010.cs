@@ -7,6 +7,7 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using ClassLibraryBase;
 
 namespace ClassLibraryGenericDevice
 {
@@ -125,7 +126,7 @@ namespace ClassLibraryGenericDevice
                 { "oauth_consumer_key", Account.ConsumerKey },
                 { "oauth_nonce", Guid.NewGuid().ToString("N") },
                 { "oauth_signature_method", "HMAC-SHA1" },
-                { "oauth_timestamp", ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds).ToString() },
+                { "oauth_timestamp", (AccessoryLibrary.EpochMilli(DateTime.UtcNow) / 1000).ToString() },
                 { "oauth_token", Account.Token },
                 { "oauth_version", "1.0" },
             };
