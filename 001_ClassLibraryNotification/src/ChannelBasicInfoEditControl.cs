@@ -638,19 +638,18 @@ namespace ClassLibraryNotification
 			CP.ChannelName = text;
 			CP.AliasName = this.MaskedTextBoxAliasName.Text;
 			CP.Unit = this.MaskedTextBoxChannelUnit.Text;
-			// When a box does not parse, TryParse sets its out value to 0. The CP value read first
-			// is therefore replaced, and 0 is stored and shown. For example, "abc" in the offset
-			// box yields an offset of 0.
+			// When a box does not parse, the CP value read first is kept, stored and shown again.
+			// For example, "abc" in the offset box leaves the offset as it was.
 			double fullVoltage = CP.FullVoltage;
-			double.TryParse(this.MaskedTextBoxChannelFullVoltage.Text, out fullVoltage);
+			if (!double.TryParse(this.MaskedTextBoxChannelFullVoltage.Text, out fullVoltage)) fullVoltage = CP.FullVoltage;
 			CP.FullVoltage = fullVoltage;
 			this.MaskedTextBoxChannelFullVoltage.Text = fullVoltage.ToString();
 			fullVoltage = CP.OffSet;
-			double.TryParse(this.MaskedTextBoxChannelOffSet.Text, out fullVoltage);
+			if (!double.TryParse(this.MaskedTextBoxChannelOffSet.Text, out fullVoltage)) fullVoltage = CP.OffSet;
 			CP.OffSet = fullVoltage;
 			this.MaskedTextBoxChannelOffSet.Text = fullVoltage.ToString();
 			fullVoltage = CP.Multiplier;
-			double.TryParse(this.MaskedTextBoxChannelMultiplier.Text, out fullVoltage);
+			if (!double.TryParse(this.MaskedTextBoxChannelMultiplier.Text, out fullVoltage)) fullVoltage = CP.Multiplier;
 			CP.Multiplier = fullVoltage;
 			this.MaskedTextBoxChannelMultiplier.Text = fullVoltage.ToString();
 			// These casts drop the fractional part of the decimal. For example, 2.7 becomes 2.

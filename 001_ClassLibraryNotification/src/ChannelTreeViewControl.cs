@@ -182,9 +182,10 @@ namespace ClassLibraryNotification
                     RootNode.Nodes.Clear();
                     RootNode.Tag = null;
                     TreeViewChannel.SelectedNode = RootNode;
-                    // Set directly because AfterSelect is unhooked, so the handler cannot track
-                    // this selection by itself.
+                    // Set directly, with no channel selected, because AfterSelect is unhooked, so
+                    // the handler cannot track this selection by itself.
                     SelectedNode = RootNode;
+                    _SelectedChannelProcessor = null;
 
                     for (int index = 0; index < ChannelSet.Count; index++)
                     {
@@ -233,7 +234,7 @@ namespace ClassLibraryNotification
             ChannelProcessor newchannel = new ChannelProcessor("NewChannel");
             newchannel.ChannelNumber = MaxCn;
             newchannel.TableName = ChannelProcessor.GetNewChannelDataTableName();
-            newchannel.NewTable = false;
+            newchannel.NewTable = true;
 
             TreeNode newNode = CreateChannelNode(newchannel);
             // Selecting the new node raises AfterSelect, which loads the new channel into the GUI.

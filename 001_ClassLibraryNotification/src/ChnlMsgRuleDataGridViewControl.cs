@@ -173,10 +173,12 @@ namespace ClassLibraryNotification
 
             if (ChnlSelector.ShowDialog() != DialogResult.OK)
             {
+                ChnlSelector.Dispose();
                 return;
             }
 
             ChannelProcessor cp = ChnlSelector.SelectedChannelProcessor;
+            ChnlSelector.Dispose();
             if (cp == null)
             {
                 return;
@@ -199,6 +201,8 @@ namespace ClassLibraryNotification
                 // A rule with no actions would produce no rows, so it is not added to the channel.
                 if (NewRule.ActionSet.Count == 0)
                 {
+                    RuleEditor.Dispose();
+                    RuleEditor = null;
                     return;
                 }
 
@@ -257,6 +261,7 @@ namespace ClassLibraryNotification
             {
                 e.CP = null;
             }            
+            ChnlSelector.Dispose();
         }
 
         protected override void EditRow(int RowIndex)
@@ -454,6 +459,11 @@ namespace ClassLibraryNotification
 
                                         DataGridViewRules.Rows[RowIndex2].Selected = true;
                                     }
+                                }
+                                else
+                                {
+                                    // Like a removed last action: the rule leaves its channel.
+                                    Chnl.RuleSet.Remove(Rule);
                                 }
                             }
                             catch (Exception ex)

@@ -77,9 +77,9 @@ namespace ClassLibraryNotification
           {
           CheckBoxEnabled.Checked = RuleDataCtrl.RuleEnabled;
           ComboBoxConditon.Text = RuleDataCtrl.Condition;
-          // Threshold goes from double to decimal here; a value outside the up-down range throws,
-          // the empty catch swallows it, and the rest of the load is skipped.
-          NumericUpDownThreshold.Value = (decimal)RuleDataCtrl.Threshold;
+          // Threshold goes from double to decimal here, held to the up-down range, since a value
+          // outside it would throw and the rest of the load would be skipped.
+          NumericUpDownThreshold.Value = Math.Max(NumericUpDownThreshold.Minimum, Math.Min(NumericUpDownThreshold.Maximum, (decimal)RuleDataCtrl.Threshold));
           LabelID.Text = RuleDataCtrl.ID.ToString();
           LabelParent.Text = RuleDataCtrl.ParentID;
           RuleMessageEditCtrl.PushFormattedText(RuleDataCtrl.FormattedMessage);

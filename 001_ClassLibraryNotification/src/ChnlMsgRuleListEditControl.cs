@@ -102,6 +102,8 @@ namespace ClassLibraryNotification
       try
         {
         PanelRule.SuspendLayout();
+        // The old editors are disposed, which also takes them out of the panel.
+        while (PanelRule.Controls.Count > 0) PanelRule.Controls[0].Dispose();
         PanelRule.Controls.Clear();
         MaskedTextBoxChannelNumber.Text = CP.ChannelNumber.ToString();
         MaskedTextBoxChannelName.Text = CP.ChannelName;
@@ -189,6 +191,7 @@ namespace ClassLibraryNotification
         if (PanelRule.Controls.IndexOf(Ctrl) >= 0)
           {
           PanelRule.Controls.Remove(Ctrl);
+          Ctrl.Dispose();
           }
         if (OnDataChanged != null) OnDataChanged(this, new EventArgs());
         }

@@ -239,9 +239,11 @@ namespace ClassLibraryNotification
             frm.Set(ChannelSet);
             if (frm.ShowDialog() != DialogResult.OK)
             {
+                frm.Dispose();
                 return;
             }
             ChannelProcessor CP = frm.SelectedChannelProcessor;
+            frm.Dispose();
             if (CP == null)
             {
                 return;
@@ -260,6 +262,8 @@ namespace ClassLibraryNotification
                 // A rule with no actions would produce no rows, so it is not added to the channel.
                 if (RuleCtrl.ActionSet.Count == 0)
                 {
+                    ChnlRuleEditor.Dispose();
+                    ChnlRuleEditor = null;
                     return;
                 }
                 AddChnlRule(CP, RuleCtrl);
@@ -304,7 +308,7 @@ namespace ClassLibraryNotification
                                 // shifts into position i. Advancing would skip it.
                                 while (i < DataGridViewRules.Rows.Count)
                                 {
-                                    if (DataGridViewRules[ColChannel.Index, i].Tag.Equals(CP))
+                                    if (CP.Equals(DataGridViewRules[ColChannel.Index, i].Tag))
                                     {
                                         if (FirstIndex < 0)
                                         {
@@ -457,6 +461,12 @@ namespace ClassLibraryNotification
                                         }
                                         DataGridViewRules.Rows[i].Selected = true;
                                     }
+                                }
+                                else
+                                {
+                                    // Like RemoveChnlRuleRow: a rule left without actions leaves
+                                    // its channel.
+                                    OriginalCP.RuleSet.Remove(RuleCtrl);
                                 }
                             }
                             catch (Exception ex)
@@ -647,6 +657,8 @@ namespace ClassLibraryNotification
                 // A rule with no actions would produce no rows, so it is not added.
                 if (RuleCtrl.ActionSet.Count == 0)
                 {
+                    StnRuleEditor.Dispose();
+                    StnRuleEditor = null;
                     return;
                 }
                 AddStnRule(RuleCtrl);
@@ -733,13 +745,20 @@ namespace ClassLibraryNotification
                                     DataGridViewRules.Rows[i].Selected = true;
                                 }
                             }
+                            else
+                            {
+                                // Like RemoveStnRuleRow: a rule left without actions leaves the
+                                // list.
+                                StnRuleList.Remove(RuleCtrl);
+                            }
                             //
                             // Perform row coloring
                             //
                             AdjustRowColor();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            AccessoryLibrary.ShowException(ex);
                         }
                         finally
                         {
@@ -795,6 +814,7 @@ namespace ClassLibraryNotification
             {
                 e.CP = frm.SelectedChannelProcessor;
             }
+            frm.Dispose();
         }
         /// <summary>
         /// Event handler for rule editor user information changed

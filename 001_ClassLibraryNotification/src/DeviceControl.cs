@@ -134,8 +134,9 @@ namespace ClassLibraryNotification {
                             }
 
                             // Second pass: any local channel whose number the device no longer
-                            // reports is dropped from ChannelSet.
-                            for (Int32 index = 0; index < ThisChannelSet.Count; ++index) {
+                            // reports is dropped from ChannelSet. It runs from the end, so a removal
+                            // does not move the next channel into the index just checked.
+                            for (Int32 index = ThisChannelSet.Count - 1; index >= 0; --index) {
                                 ChannelProcessor ThisChannel = ThisChannelSet.GetChannelBySequence(index);
                                 ChannelProcessor JobChannel = JobChannels.GetChannelByNumber(ThisChannel.ChannelNumber);
 
@@ -216,15 +217,17 @@ namespace ClassLibraryNotification {
         }
 
         /// <summary>
-        /// The timer is disabled first so the event fires once per armed timer. A Windows Forms
-        /// timer ticks on the UI thread, so subscribers may touch controls.
+        /// The timer that ticked is disabled first, and its Tag read, so the event fires once per
+        /// armed timer even when a later result has armed the next one. A Windows Forms timer
+        /// ticks on the UI thread, so subscribers may touch controls.
         /// </summary>
         private void TimerUpdateChannelTable_Tick(Object sender, EventArgs e) {
-            TimerUpdateChannelTable.Enabled = false;
+            Timer TimerTicked = sender as Timer;
+            TimerTicked.Enabled = false;
 
-            if ((TimerUpdateChannelTable.Tag is ThreadResultControl)) {
+            if ((TimerTicked.Tag is ThreadResultControl)) {
                 if (OnConfigRetrieved != null) {
-                    OnConfigRetrieved(this, TimerUpdateChannelTable.Tag as ThreadResultControl);
+                    OnConfigRetrieved(this, TimerTicked.Tag as ThreadResultControl);
                 }
             }
             else {
@@ -239,11 +242,12 @@ namespace ClassLibraryNotification {
         /// Same one-shot pattern as the config timer, for data retrieval.
         /// </summary>
         private void TimerGsDataRetrieved_Tick(Object sender, EventArgs e) {
-            TimerGsDataRetrieved.Enabled = false;
+            Timer TimerTicked = sender as Timer;
+            TimerTicked.Enabled = false;
 
-            if ((TimerGsDataRetrieved.Tag is ThreadResultControl)) {
+            if ((TimerTicked.Tag is ThreadResultControl)) {
                 if (OnDataRetrieved != null) {
-                    OnDataRetrieved(this, TimerGsDataRetrieved.Tag as ThreadResultControl);
+                    OnDataRetrieved(this, TimerTicked.Tag as ThreadResultControl);
                 }
             }
             else {

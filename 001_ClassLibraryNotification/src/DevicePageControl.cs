@@ -11,6 +11,11 @@ using ClassLibraryGenericDevice;
 namespace ClassLibraryNotification {
     [System.ComponentModel.ToolboxItem(true)]
     public partial class DevicePageControl : UserControlBase {
+        // The device nodes whose config and data requests run; the tree may have moved on to
+        // another node by the time the answer comes.
+        private NotifyTreeNodeControl ConfigNodeCtrl;
+        private NotifyTreeNodeControl DataNodeCtrl;
+
         public override void SyncControlColor() {
             base.SyncControlColor();
 
@@ -100,6 +105,7 @@ namespace ClassLibraryNotification {
             // events fires, so a later click does not add a second copy.
             nodeCtrl.DeviceCtrl.OnConfigRetrieved += new EventHandler<ThreadResultControl>(NodeCtrl_OnConfigRetrieved);
             nodeCtrl.DeviceCtrl.OnConfigRetrievalFailed += new EventHandler(NodeCtrl_OnConfigRetrievalFailed);
+            ConfigNodeCtrl = nodeCtrl;
 
             RichTextBoxDeviceOptr.Clear();
 
@@ -114,9 +120,9 @@ namespace ClassLibraryNotification {
         }
 
         private void NodeCtrl_OnConfigRetrievalFailed(object sender, EventArgs e) {
-            // The handlers read the node selected when the event fires; if the selection changes
-            // while the job runs, they unsubscribe from and update that node instead.
-            NotifyTreeNodeControl nodeCtrl = CommonNodeArea.SelectedNodeCtrl;
+            // The handlers act on the node the request was made for, even if the selection has
+            // changed while the job ran.
+            NotifyTreeNodeControl nodeCtrl = ConfigNodeCtrl;
 
             nodeCtrl.DeviceCtrl.OnConfigRetrieved -= new EventHandler<ThreadResultControl>(NodeCtrl_OnConfigRetrieved);
             nodeCtrl.DeviceCtrl.OnConfigRetrievalFailed -= new EventHandler(NodeCtrl_OnConfigRetrievalFailed);
@@ -132,16 +138,20 @@ namespace ClassLibraryNotification {
         }
 
         private void NodeCtrl_OnConfigRetrieved(object sender, ThreadResultControl e) {
-            NotifyTreeNodeControl nodeCtrl = CommonNodeArea.SelectedNodeCtrl;
+            NotifyTreeNodeControl nodeCtrl = ConfigNodeCtrl;
 
             nodeCtrl.DeviceCtrl.OnConfigRetrieved -= new EventHandler<ThreadResultControl>(NodeCtrl_OnConfigRetrieved);
             nodeCtrl.DeviceCtrl.OnConfigRetrievalFailed -= new EventHandler(NodeCtrl_OnConfigRetrievalFailed);
 
             // The fetched config changes the channel set, so the node is marked modified and the
-            // next scan test saves it.
+            // next scan test saves it. A node no longer shown is saved now, since selecting it
+            // again reloads it from its file.
             nodeCtrl.IsModified = true;
 
-            PushChnlSetToGridView();
+            if (nodeCtrl == CommonNodeArea.SelectedNodeCtrl)
+                PushChnlSetToGridView();
+            else
+                nodeCtrl.DeviceCtrl.SaveToXML();
 
             RichTextBoxDeviceOptr.AppendText(
                 DateTime.Now.ToString("HH:mm:ss - ") +
@@ -261,6 +271,7 @@ namespace ClassLibraryNotification {
 
             nodeCtrl.DeviceCtrl.OnDataRetrieved += new EventHandler<ThreadResultControl>(NodeCtrl_OnDataRetrieved);
             nodeCtrl.DeviceCtrl.OnDataRetrievalFailed += new EventHandler(NodeCtrl_OnDataRetrievalFailed);
+            DataNodeCtrl = nodeCtrl;
 
             RichTextBoxDeviceOptr.Clear();
 
@@ -278,7 +289,7 @@ namespace ClassLibraryNotification {
         }
 
         private void NodeCtrl_OnDataRetrievalFailed(object sender, EventArgs e) {
-            NotifyTreeNodeControl nodeCtrl = CommonNodeArea.SelectedNodeCtrl;
+            NotifyTreeNodeControl nodeCtrl = DataNodeCtrl;
 
             nodeCtrl.DeviceCtrl.OnDataRetrieved -= new EventHandler<ThreadResultControl>(NodeCtrl_OnDataRetrieved);
             nodeCtrl.DeviceCtrl.OnDataRetrievalFailed -= new EventHandler(NodeCtrl_OnDataRetrievalFailed);
@@ -304,7 +315,7 @@ namespace ClassLibraryNotification {
         }
 
         private void NodeCtrl_OnDataRetrieved(object sender, ThreadResultControl e) {
-            NotifyTreeNodeControl nodeCtrl = CommonNodeArea.SelectedNodeCtrl;
+            NotifyTreeNodeControl nodeCtrl = DataNodeCtrl;
 
             nodeCtrl.DeviceCtrl.OnDataRetrieved -= new EventHandler<ThreadResultControl>(NodeCtrl_OnDataRetrieved);
             nodeCtrl.DeviceCtrl.OnDataRetrievalFailed -= new EventHandler(NodeCtrl_OnDataRetrievalFailed);

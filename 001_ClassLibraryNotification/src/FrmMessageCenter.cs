@@ -94,13 +94,13 @@ namespace ClassLibraryNotification
             WindowState = FormWindowState.Normal;
             BringToFront();
 
-            // WorkingArea leaves out the taskbar. Placing the form at width and height minus its
-            // own size puts it at the bottom-right corner, clamped at 0 when the form is larger
-            // than the area.
+            // WorkingArea leaves out the taskbar. Placing the form at its right and bottom edges
+            // minus its own size puts it at the bottom-right corner, wherever the taskbar is
+            // docked, clamped at 0 when the form is larger than the area.
             Rectangle area = Screen.PrimaryScreen.WorkingArea;         // WorkingArea excluded the Tray Bar
 
-            Left = Math.Max(0, area.Width - Width);
-            Top = Math.Max(0, area.Height - Height);
+            Left = Math.Max(0, area.Right - Width);
+            Top = Math.Max(0, area.Bottom - Height);
         }
 
         private void FrmMessageCenter_Resize(object sender, EventArgs e)
@@ -324,7 +324,7 @@ namespace ClassLibraryNotification
                 case ThreadJobStatusType.Processed:
                 case ThreadJobStatusType.Failed:
                     // The grid is scanned from the top, which holds the newest rows, so the first
-                    // row with a matching CRC16 is the most recent entry for this message.
+                    // row with a matching CRC16 that was not discarded is the entry of this job.
                     for (int rows = 0; rows < DataGridViewProssedMessage.Rows.Count; rows++)
                     {
                         try
@@ -339,11 +339,10 @@ namespace ClassLibraryNotification
                                     DataGridViewProssedMessage[(int)FieldName.Status, rows].Value = e.JobStatus;
 
                                     WriteDiagnosticTitle(e.JobCtrl.StationName, "[Alarm Message].." + e.JobStatus.ToString());
+                                    // Scanning goes on past Discarded rows of the same CRC16, to
+                                    // the row of the job itself further down.
+                                    break;
                                 }
-                                // Scanning stops at the first CRC16 match even when that row is
-                                // Discarded, so an older row for the same CRC16 further down is
-                                // left as it is.
-                                break;
                             }
                         }
                         catch

@@ -121,6 +121,7 @@ namespace ClassLibraryNotification
                 MessageCenterWindow.Close();
                 MessageCenterWindow.Dispose();
                 MessageCenterWindow = null;
+                TimerHide.Dispose();
             }
             return true;
         }
@@ -465,8 +466,10 @@ namespace ClassLibraryNotification
                     JobCtrl.MessageToGo.MsgBody = "This is a test email";
                     MessageCenter.AddQueue(JobCtrl);
                 }
+               fsp.Dispose();
                return DialogResult.OK;
             }
+            fsp.Dispose();
             return DialogResult.Cancel;
         }
 

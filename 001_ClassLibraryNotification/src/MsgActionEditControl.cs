@@ -256,6 +256,7 @@ namespace ClassLibraryNotification
             {
                 if (OnUserInfoChanged != null) { OnUserInfoChanged(this, new EventArgs()); }
             }
+            FrmUserEditor.Dispose();
         }
 
         public event EventHandler OnMsgActionDeleted;
@@ -273,9 +274,10 @@ namespace ClassLibraryNotification
         public event EventHandler OnDataChanged;
         private void GUI_DataChanged(object sender, EventArgs e)
         {
-            // This only disables channels. A radio button that is already checked stays checked,
-            // so Get can still report a channel the user now lacks.
+            // A checked radio button whose channel the user lacks falls back to None, so Get does
+            // not report a channel the user cannot use.
             CheckFunctionAvailability(ComboBoxUser.SelectedItem as ClassLibraryGenericDataBase.UserInfoDataControl);
+            if ((RadioButtonEmail.Checked && !RadioButtonEmail.Enabled) || (RadioButtonSms.Checked && !RadioButtonSms.Enabled) || (RadioButtonTwitter.Checked && !RadioButtonTwitter.Enabled)) RadioButtonNone.Checked = true;
             if (OnDataChanged != null) { OnDataChanged(this, new EventArgs()); }
         }
     }

@@ -91,7 +91,8 @@ namespace ClassLibraryNotification
 
                 this.RuleID = RuleID;
                 
-                // Old rows are dropped without unhooking their event handlers.
+                // Old rows are disposed, which also takes them out of the panel.
+                while (PanelActions.Controls.Count > 0) PanelActions.Controls[0].Dispose();
                 PanelActions.Controls.Clear();
                 if (ActionList != null)
                 {

@@ -118,6 +118,7 @@ namespace ClassLibraryNotification
             {
                 CommonNodeArea.UserNodeCtrl.IsModified = true;
             }
+            FUserEditor.Dispose();
         }
 
         private void ButtonAddNewRule_Click(object sender, EventArgs e)

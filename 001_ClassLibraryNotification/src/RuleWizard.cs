@@ -283,6 +283,13 @@ namespace ClassLibraryNotification {
                         break;
                 }
             }
+            ruleTypeForm.Dispose();
+            sendTypeForm.Dispose();
+            conditional.Dispose();
+            newData.Dispose();
+            mail.Dispose();
+            sms.Dispose();
+            twitter.Dispose();
             return flag;
         }
 
@@ -317,6 +324,7 @@ namespace ClassLibraryNotification {
             } else {
                 e.CP = null;
             }
+            selector.Dispose();
         }
 
         private DialogResult CheckSmtp() {

@@ -270,10 +270,18 @@ namespace ClassLibraryNotification
                             DataGridViewRules.Rows[UpdatRowIndex].Selected = true;
                         }
                     }
+                    else
+                    {
+                        // Like RemoveRow: a rule left without actions leaves the list.
+                        StnRuleList.Remove(RuleCtrl);
+                    }
 
                     AdjustRowColor();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    AccessoryLibrary.ShowException(ex);
+                }
                 finally
                 {
                     DataGridViewRules.ResumeLayout();

@@ -76,7 +76,9 @@ namespace ClassLibraryNotification
             {
                 PanelRule.SuspendLayout();
 
-                // remove all existing rule rows
+                // remove all existing rule rows, disposing them, which also takes them out of
+                // the panel
+                while (PanelRule.Controls.Count > 0) PanelRule.Controls[0].Dispose();
                 PanelRule.Controls.Clear();
 
                 // Fill the station info box
@@ -168,7 +170,10 @@ namespace ClassLibraryNotification
                 // Removes the row only if it is still in this panel, so a repeated delete event
                 // does nothing; the change event still fires.
                 if (PanelRule.Controls.IndexOf(ctrl) >= 0)
+                {
                     PanelRule.Controls.Remove(ctrl);
+                    ctrl.Dispose();
+                }
 
                 if (OnDataChanged != null)
                     OnDataChanged(this, new EventArgs());

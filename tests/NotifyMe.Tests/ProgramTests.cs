@@ -115,6 +115,9 @@ namespace NotifyMe.Tests
                 MainForm Main = Start();
                 Select(Main, Device);
                 DevicePageControl Page = Ui.Field<DevicePageControl>(Main, "PageCtrlDevice");
+                // Two neighbouring channels that the device no longer has.
+                CommonNodeArea.SelectedNodeCtrl.DeviceCtrl.ChannelSet.AddChannel(new ChannelProcessor(8) { ChannelName = "CH8" });
+                CommonNodeArea.SelectedNodeCtrl.DeviceCtrl.ChannelSet.AddChannel(new ChannelProcessor(9) { ChannelName = "CH9" });
                 Ui.Field<Button>(Page, "ButtonGetConfig").PerformClick();
                 DataGridView Channels = Ui.Field<DataGridView>(Page, "DataGridViewChannel");
                 RichTextBox Output = Ui.Field<RichTextBox>(Page, "RichTextBoxDeviceOptr");
@@ -134,6 +137,18 @@ namespace NotifyMe.Tests
                 DateTime Utc = new DateTime(1970, 1, 1).AddMilliseconds(Records[0].EpochMilli);
                 Assert.Equal((Utc.AddHours(-5), TimeZoneInfo.ConvertTimeFromUtc(Utc, TimeZoneInfo.FindSystemTimeZoneById("America/New_York"))), (Records[0].StandardTime, Records[0].LocalTime));
                 Assert.Equal(Records[0].EpochMilli, Cloud.LastRecUtc);
+
+                // Answers that come after the tree moved on go to the device that asked; one left
+                // unshown is saved, so it shows its config when selected again.
+                AddDevice("GS1001");
+                Ui.Field<Button>(Page, "ButtonGetConfig").PerformClick();
+                Select(Main, CommonNodeArea.UserNodeCtrl.FullPath);
+                Assert.True(Ui.PumpUntil(() => Ui.Field<Button>(Page, "ButtonGetConfig").Enabled));
+                Select(Main, Device);
+                Assert.Equal(3, Channels.Rows.Count);
+                Ui.Field<Button>(Page, "ButtonRetrieveData").PerformClick();
+                Select(Main, CommonNodeArea.RootNodeCtrl.FullPath);
+                Assert.True(Ui.PumpUntil(() => Ui.Field<Button>(Page, "ButtonRetrieveData").Enabled));
                 Close(Main);
                 Assert.Contains("<ChnlName>CH3</ChnlName>", File.ReadAllText(UtilityFunc.GetDeviceXmlFileName(Device)));
             });

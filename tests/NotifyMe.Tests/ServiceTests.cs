@@ -41,6 +41,26 @@ namespace NotifyMe.Tests
             });
         }
 
+        [Fact]
+        public void TwoAnswersInARowRaiseTheirEventsOnceEach()
+        {
+            TestServices.StartStandIns();
+            Ui.Run(() =>
+            {
+                DeviceControl Device = NewDevice("3f2a9c1e-7b4d-4e21-9a6f-0c5d8e1b2a47");
+                int Configs = 0, Records = 0;
+                Device.OnConfigRetrieved += (sender, e) => Configs++;
+                Device.OnDataRetrieved += (sender, e) => Records++;
+                Device.GetConfig();
+                Device.GetConfig();
+                Device.RetrieveData(15, new ChannelProcessorSet(), true);
+                Device.RetrieveData(15, new ChannelProcessorSet(), true);
+                Assert.True(Ui.PumpUntil(() => Configs == 2 && Records == 2));
+                Ui.PumpUntil(() => false, 1000);
+                Assert.Equal((2, 2), (Configs, Records));
+            });
+        }
+
         private static List<MessageResultControl> StartMessageCenter(int SmtpPort)
         {
             MessageCenter.SetSmtpInfo(new SenderInfo { SmtpServerAddress = "127.0.0.1", SmtpServerPort = SmtpPort, UserName = "notifyme@example.com", From = "notifyme@example.com", Password = "pw" });
@@ -91,18 +111,18 @@ namespace NotifyMe.Tests
                 int StatusesBefore = TestServices.Statuses().Length;
 
                 MessageCenter.FireChannelLevelMessage("GS1001", "Station 1", Fired);
+                // The repeat comes while the first is still being sent.
+                MessageCenter.FireChannelLevelMessage("GS1001", "Station 1", FiredChannel(Alice, MsgActionDataControl.MsgNotifyType.Email));
                 Assert.True(Ui.PumpUntil(() => Results.Count(Result => Result.JobStatus != ThreadJobStatusType.Processing) == 3));
                 Assert.All(Results.Where(Result => Result.JobStatus != ThreadJobStatusType.Processing), Result => Assert.Equal(ThreadJobStatusType.Processed, Result.JobStatus));
+                Form Window = (Form)typeof(MessageCenter).GetField("MessageCenterWindow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                DataGridView Grid = Ui.Field<DataGridView>(Window, "DataGridViewProssedMessage");
+                Assert.Equal(new object[] { ThreadJobStatusType.Discarded, ThreadJobStatusType.Processed, ThreadJobStatusType.Processed, ThreadJobStatusType.Processed }, Grid.Rows.Cast<DataGridViewRow>().Select(Row => Row.Cells[5].Value).Take(4));
 
                 string[] Mails = TestServices.Mails().Except(MailsBefore).ToArray();
                 Assert.Contains(Mails, Mail => Mail.Contains("To: alice@example.com") && Mail.Contains("Subject: Station 1 - Temperature > 30") && Mail.Contains("Temperature is 31.2 C"));
                 Assert.Contains(Mails, Mail => Mail.Contains("To: 5551234567@vtext.com"));
                 Assert.Contains(TestServices.Statuses().Skip(StatusesBefore), Status => Status.Contains("@token-alice: Station 1: Temperature is 31.2 C"));
-
-                MessageCenter.FireChannelLevelMessage("GS1001", "Station 1", FiredChannel(Alice, MsgActionDataControl.MsgNotifyType.Email));
-                Form Window = (Form)typeof(MessageCenter).GetField("MessageCenterWindow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                DataGridView Grid = Ui.Field<DataGridView>(Window, "DataGridViewProssedMessage");
-                Assert.Equal(ThreadJobStatusType.Discarded, Grid[5, 0].Value);
                 StopMessageCenter();
             });
         }
