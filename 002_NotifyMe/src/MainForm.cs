@@ -556,11 +556,13 @@ namespace NotifyMe {
                         // carries the suffix, so the same serial can be added again.
                         if(Directory.Exists(FolderName)) {
                             MessageBox.Show("Folder/SerialNumber Already Exists");
+                            FrmQuery.Dispose();
                             return;
                         }
 
                         if(!DirectoryFunc.CheckFolderExists(FolderName)) {
                             MessageBox.Show("Create Folder Error");
+                            FrmQuery.Dispose();
                             return;
                         }
 
@@ -577,6 +579,7 @@ namespace NotifyMe {
                         // come first.
                         TreeViewCtrl.SelectedNode = DevceNode;
                     }
+                    FrmQuery.Dispose();
                     break;
 
                 default:
@@ -594,6 +597,10 @@ namespace NotifyMe {
                 // Devices are retired by renaming their folder with this suffix rather than
                 // deleting it. BuildDeviceNode skips any path that contains the suffix.
                 String NewFolderName = FolderName + MarkedFolder;
+                // A device retired before under the same serial keeps its folder, so this one
+                // takes the next free name: GS1001-Removed, GS1001-Removed2, ...
+                for(int Count = 2; Directory.Exists(NewFolderName); Count++)
+                    NewFolderName = FolderName + MarkedFolder + Count;
 
                 TreeNode ModelNode = LocateModelNode(CommonNodeArea.SelectedNodeCtrl.ModelType);
                 if(ModelNode != null) {
@@ -687,6 +694,7 @@ namespace NotifyMe {
                 if(Frm.ShowDialog() == DialogResult.Ignore) {
                     CheckBoxRunInTray.Checked = false;
                 }
+                Frm.Dispose();
             }
             else if(!MessageShown) {
                 ShortMessage.Show("Click Minimize [-] to put Comet Status in System Tray", 5);

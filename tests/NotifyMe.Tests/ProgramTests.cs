@@ -155,6 +155,24 @@ namespace NotifyMe.Tests
         }
 
         [Fact]
+        public void RemovingADeviceWhoseSerialWasRemovedBeforeRetiresItUnderTheNextFreeName()
+        {
+            string Device = AddDevice("GS3003");
+            Directory.CreateDirectory(Device + "-Removed");
+            Ui.Run(() =>
+            {
+                MainForm Main = Start();
+                Select(Main, Device);
+                Ui.Answer("Remove Device", "OK");
+                Ui.Field<Button>(Main, "ButtonDelDevice").PerformClick();
+                Assert.Null(FindNode(Ui.Field<TreeView>(Main, "TreeViewCtrl").Nodes, Device));
+                Assert.True(File.Exists(UtilityFunc.GetDeviceXmlFileName(Device + "-Removed2")));
+                Assert.False(Directory.Exists(Device));
+                Close(Main);
+            });
+        }
+
+        [Fact]
         public void ScanOfADeviceFiresItsRulesIntoTheHistoryTheLogAndTheMail()
         {
             TestServices.StartStandIns();

@@ -49,6 +49,21 @@ namespace NotifyMe.Tests
             return true;
         }
 
+        /// <summary>Clicks the button of the next dialog with this caption, as a user answers a message box.</summary>
+        public static void Answer(string Caption, string Button)
+        {
+            System.Windows.Forms.Timer Watch = new System.Windows.Forms.Timer { Interval = 100 };
+            Watch.Tick += (sender, e) =>
+            {
+                Form Dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(Open => Open.Text == Caption);
+                if (Dialog == null)
+                    return;
+                Watch.Dispose();
+                Dialog.Controls.OfType<Button>().First(Choice => Choice.Text == Button).PerformClick();
+            };
+            Watch.Start();
+        }
+
         /// <summary>A control or value that a form keeps in a private field (of its class or a base class).</summary>
         public static T Field<T>(object Owner, string Name)
         {
