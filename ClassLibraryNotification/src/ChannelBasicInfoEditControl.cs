@@ -49,9 +49,9 @@ namespace ClassLibraryNotification
 			this.DisableEvent();
 			// The combo box has Sorted set, so the list order is alphabetical, not enum order.
 			// That is why Set looks items up by name instead of casting the enum to an index.
-			foreach (string current in Enum.GetNames(typeof(ChannelValue.CalculatedDataType)))
+			foreach (string dataTypeName in Enum.GetNames(typeof(ChannelValue.CalculatedDataType)))
 			{
-				this.ComboBoxChannelType.Items.Add(current);
+				this.ComboBoxChannelType.Items.Add(dataTypeName);
 			}
 			// The real-time location field and the descriptor number are hidden by default. Only
 			// the DL branch of Set makes the descriptor fields visible, and nothing here shows the
@@ -88,9 +88,9 @@ namespace ClassLibraryNotification
 				this.NumericUpDownChannelPrecision.Value = 0m;
 				this.NumericUpDownRealTimeLoc.Value = 0m;
 			}
-			catch (Exception objectToBeVerified)
+			catch (Exception ex)
 			{
-				AccessoryLibrary.ShowException(objectToBeVerified);
+				AccessoryLibrary.ShowException(ex);
 			}
 			finally
 			{
@@ -178,16 +178,12 @@ namespace ClassLibraryNotification
 				// NumericUpDown throws if the value lies outside its Minimum and Maximum. When
 				// that happens the catch shows the exception and skips every step after this one,
 				// including the enable switch below.
-				this.NumericUpDownChannelNumber.Value = (decimal)CP.ChannelNumber;
-				ClassLibraryBase.AccessoryLibrary.ChangeControlEnabledState(this.NumericUpDownChannelNumber, EnableChNoEditing);
-				this.NumericUpDownChannelPrecision.Value = (decimal)CP.Precision;
-				this.NumericUpDownRealTimeLoc.Value = (decimal)CP.RealTimeLoc;
-				// The descriptor number is shown read-only. The descriptorNumber variable is
-				// reused below to hold the channel number, which has no effect on the text already
-				// written here.
-				MaskedTextBox descriptorTextBox = this.MaskedTextBoxDescriptorNumber;
-				int descriptorNumber = CP.DescriptorNumber;
-				descriptorTextBox.Text = descriptorNumber.ToString();
+				this.NumericUpDownChannelNumber.Value = CP.ChannelNumber;
+				AccessoryLibrary.ChangeControlEnabledState(this.NumericUpDownChannelNumber, EnableChNoEditing);
+				this.NumericUpDownChannelPrecision.Value = CP.Precision;
+				this.NumericUpDownRealTimeLoc.Value = CP.RealTimeLoc;
+				// The descriptor number is shown read-only.
+				this.MaskedTextBoxDescriptorNumber.Text = CP.DescriptorNumber.ToString();
 				this.MaskedTextBoxRawValueType.Text = CP.ValueTypeString;
 				// This second switch sets the enabled state of all twelve editable controls in
 				// every branch. A new branch has to set all of them too, or it inherits whatever
@@ -215,9 +211,7 @@ namespace ClassLibraryNotification
 					// On Standard loggers, channels 9, 10 and 11 have fixed roles with mostly
 					// locked fields. Any other channel is fully editable, and its channel number
 					// is editable only when EnableChNoEditing is true.
-					descriptorNumber = CP.ChannelNumber;
-					int num = descriptorNumber;
-					switch (num)
+					switch (CP.ChannelNumber)
 					{
 					case 9:
 						AccessoryLibrary.ChangeControlEnabledState(this.NumericUpDownChannelNumber, false);
@@ -280,12 +274,10 @@ namespace ClassLibraryNotification
 				}
 				case LoggerModelType.LoggerModelMulti:
 				{
-					descriptorNumber = CP.ChannelNumber;
-					int num = descriptorNumber;
 					// On Multi loggers, channels 1, 2 and 6 to 8 have fixed channel numbers with
 					// partly editable fields. Every other channel number falls to the fully
 					// editable default.
-					switch (num)
+					switch (CP.ChannelNumber)
 					{
 					case 1:
 						AccessoryLibrary.ChangeControlEnabledState(this.NumericUpDownChannelNumber, false);
@@ -376,12 +368,10 @@ namespace ClassLibraryNotification
 				}
 				case LoggerModelType.LoggerModelRHT:
 				{
-					descriptorNumber = CP.ChannelNumber;
-					int num = descriptorNumber;
 					// On RHT loggers, channels 1 to 10 allow editing only the name, display name,
 					// visibility and Top Of Hour, and channel 2 also locks Top Of Hour. Any other
 					// number locks everything except Top Of Hour.
-					switch (num)
+					switch (CP.ChannelNumber)
 					{
 					case 2:
 						AccessoryLibrary.ChangeControlEnabledState(this.NumericUpDownChannelNumber, false);
@@ -438,12 +428,10 @@ namespace ClassLibraryNotification
 				}
 				case LoggerModelType.LoggerModelCurrent:
 				{
-					descriptorNumber = CP.ChannelNumber;
-					int num = descriptorNumber;
 					// On Current loggers each channel from 1 to 10 has its own set of editable
 					// fields. Channel 9 and any number outside 1 to 10 lock the channel name and
 					// the visibility box but keep the display name editable.
-					switch (num)
+					switch (CP.ChannelNumber)
 					{
 					case 1:
 						AccessoryLibrary.ChangeControlEnabledState(this.NumericUpDownChannelNumber, false);
@@ -607,11 +595,11 @@ namespace ClassLibraryNotification
 					break;
 				}
 			}
-			catch (Exception objectToBeVerified)
+			catch (Exception ex)
 			{
 				// Any failure while loading is shown to the user instead of being thrown to the
 				// caller. The controls keep whatever values were written before the failure.
-				AccessoryLibrary.ShowException(objectToBeVerified);
+				AccessoryLibrary.ShowException(ex);
 			}
 			finally
 			{
@@ -633,25 +621,23 @@ namespace ClassLibraryNotification
 			CP.DataTypeString = this.ComboBoxChannelType.Text;
 			// Spaces become underscores after trimming. For example, " Temp A " is stored as
 			// "Temp_A".
-			string text = this.MaskedTextBoxChannelName.Text.Trim().Replace(' ', '_');
-			this.MaskedTextBoxChannelName.Text = text;
-			CP.ChannelName = text;
+			string channelName = this.MaskedTextBoxChannelName.Text.Trim().Replace(' ', '_');
+			this.MaskedTextBoxChannelName.Text = channelName;
+			CP.ChannelName = channelName;
 			CP.AliasName = this.MaskedTextBoxAliasName.Text;
 			CP.Unit = this.MaskedTextBoxChannelUnit.Text;
 			// When a box does not parse, the CP value read first is kept, stored and shown again.
 			// For example, "abc" in the offset box leaves the offset as it was.
-			double fullVoltage = CP.FullVoltage;
-			if (!double.TryParse(this.MaskedTextBoxChannelFullVoltage.Text, out fullVoltage)) fullVoltage = CP.FullVoltage;
-			CP.FullVoltage = fullVoltage;
-			this.MaskedTextBoxChannelFullVoltage.Text = fullVoltage.ToString();
-			fullVoltage = CP.OffSet;
-			if (!double.TryParse(this.MaskedTextBoxChannelOffSet.Text, out fullVoltage)) fullVoltage = CP.OffSet;
-			CP.OffSet = fullVoltage;
-			this.MaskedTextBoxChannelOffSet.Text = fullVoltage.ToString();
-			fullVoltage = CP.Multiplier;
-			if (!double.TryParse(this.MaskedTextBoxChannelMultiplier.Text, out fullVoltage)) fullVoltage = CP.Multiplier;
-			CP.Multiplier = fullVoltage;
-			this.MaskedTextBoxChannelMultiplier.Text = fullVoltage.ToString();
+			double number;
+			if (!double.TryParse(this.MaskedTextBoxChannelFullVoltage.Text, out number)) number = CP.FullVoltage;
+			CP.FullVoltage = number;
+			this.MaskedTextBoxChannelFullVoltage.Text = number.ToString();
+			if (!double.TryParse(this.MaskedTextBoxChannelOffSet.Text, out number)) number = CP.OffSet;
+			CP.OffSet = number;
+			this.MaskedTextBoxChannelOffSet.Text = number.ToString();
+			if (!double.TryParse(this.MaskedTextBoxChannelMultiplier.Text, out number)) number = CP.Multiplier;
+			CP.Multiplier = number;
+			this.MaskedTextBoxChannelMultiplier.Text = number.ToString();
 			// These casts drop the fractional part of the decimal. For example, 2.7 becomes 2.
 			CP.Precision = (int)this.NumericUpDownChannelPrecision.Value;
 			CP.RealTimeLoc = (int)this.NumericUpDownRealTimeLoc.Value;
@@ -671,7 +657,7 @@ namespace ClassLibraryNotification
 			if (this.MaskedTextBoxChannelName.Equals(sender) && this.MaskedTextBoxChannelName.Text.Length > 10)
 			{
 				System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-				stringBuilder.AppendLine("Data Length exceeds " + 10.ToString());
+				stringBuilder.AppendLine("Data Length exceeds " + 10);
 				stringBuilder.AppendLine("Data will be truncated");
 				MessageBox.Show(stringBuilder.ToString(), "Data Length", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				// Setting Text raises TextChanged again and re-enters this handler once. The text
@@ -681,18 +667,18 @@ namespace ClassLibraryNotification
 			}
 			if (this.MaskedTextBoxAliasName.Equals(sender) && this.MaskedTextBoxAliasName.Text.Length > 30)
 			{
-				System.Text.StringBuilder stringBuilder2 = new System.Text.StringBuilder();
-				stringBuilder2.AppendLine("Data Length exceeds " + 30.ToString());
-				stringBuilder2.AppendLine("Data will be truncated");
-				MessageBox.Show(stringBuilder2.ToString(), "Data Length", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+				stringBuilder.AppendLine("Data Length exceeds " + 30);
+				stringBuilder.AppendLine("Data will be truncated");
+				MessageBox.Show(stringBuilder.ToString(), "Data Length", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.MaskedTextBoxAliasName.Text = this.MaskedTextBoxAliasName.Text.Substring(0, 30);
 			}
 			if (this.MaskedTextBoxChannelUnit.Equals(sender) && this.MaskedTextBoxChannelUnit.Text.Length > 10)
 			{
-				System.Text.StringBuilder stringBuilder3 = new System.Text.StringBuilder();
-				stringBuilder3.AppendLine("Data Length exceeds " + 10.ToString());
-				stringBuilder3.AppendLine("Data will be truncated");
-				MessageBox.Show(stringBuilder3.ToString(), "Data Length", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+				stringBuilder.AppendLine("Data Length exceeds " + 10);
+				stringBuilder.AppendLine("Data will be truncated");
+				MessageBox.Show(stringBuilder.ToString(), "Data Length", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.MaskedTextBoxChannelUnit.Text = this.MaskedTextBoxChannelUnit.Text.Substring(0, 10);
 			}
 			// Listeners are called once per change, after any truncation. Because of the re-entry
