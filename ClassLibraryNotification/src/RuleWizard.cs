@@ -25,7 +25,7 @@ namespace ClassLibraryNotification {
         }
 
         public bool Execute(bool ShowRecipient) {
-            bool flag = false;
+            bool ruleAdded = false;
             this.PopUserInfo();
             FrmAskRuleType ruleTypeForm = new FrmAskRuleType();
             FrmAskSendType sendTypeForm = new FrmAskSendType();
@@ -40,7 +40,7 @@ namespace ClassLibraryNotification {
                 UserInfoSet = this.UserInfoSet
             };
             twitter.OnUserInfoChanged += new EventHandler(this.FrmTwitter_OnUserInfoChanged);
-            MsgActionDataControl ctrl = new MsgActionDataControl(0L, -1L, 0L, MsgActionDataControl.MsgNotifyType.None);
+            MsgActionDataControl msgAction = new MsgActionDataControl(0L, -1L, 0L, MsgActionDataControl.MsgNotifyType.None);
             WizardState state = WizardState.AddNewRule;
             WizardState firstState = WizardState.AddNewRule;
             WizardState ruleState = WizardState.AskConditional;
@@ -194,7 +194,7 @@ namespace ClassLibraryNotification {
 
                                 case DialogResult.OK:
                                     this.UserCtrl = mail.GetUserCtrl();
-                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.Email;
+                                    msgAction.NotifyType = MsgActionDataControl.MsgNotifyType.Email;
                                     state = WizardState.Finished;
                                     break;
                             }
@@ -214,7 +214,7 @@ namespace ClassLibraryNotification {
 
                                 case DialogResult.OK:
                                     this.UserCtrl = sms.GetUserCtrl();
-                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.Sms;
+                                    msgAction.NotifyType = MsgActionDataControl.MsgNotifyType.Sms;
                                     state = WizardState.Finished;
                                     break;
                             }
@@ -236,7 +236,7 @@ namespace ClassLibraryNotification {
 
                                 case DialogResult.OK:
                                     this.UserCtrl = twitter.UserCtrl;
-                                    ctrl.NotifyType = MsgActionDataControl.MsgNotifyType.Twitter;
+                                    msgAction.NotifyType = MsgActionDataControl.MsgNotifyType.Twitter;
                                     state = WizardState.Finished;
                                     break;
                             }
@@ -246,7 +246,7 @@ namespace ClassLibraryNotification {
                         // The Check methods may swap UserCtrl for a matching existing user or add
                         // it to UserInfoSet, so they must run before PushUserInfo and before the
                         // ID is copied.
-                        switch (ctrl.NotifyType) {
+                        switch (msgAction.NotifyType) {
                             case MsgActionDataControl.MsgNotifyType.Email:
                                 this.CheckEmail();
                                 break;
@@ -262,24 +262,24 @@ namespace ClassLibraryNotification {
                         this.PushUserInfo();
                         // The action carries both the user ID and the user object, and is attached
                         // to whichever rule type was picked.
-                        ctrl.UserID = this.UserCtrl.ID;
-                        ctrl.UserCtrl = this.UserCtrl;
+                        msgAction.UserID = this.UserCtrl.ID;
+                        msgAction.UserCtrl = this.UserCtrl;
                         switch (this.RuleType) {
                             case FrmAskRuleType.RuleType.Conditional:
-                                ctrl.ParentID = this.ChnlMsgRuleDataCtrl.ID;
-                                this.ChnlMsgRuleDataCtrl.ActionSet.Add(ctrl);
+                                msgAction.ParentID = this.ChnlMsgRuleDataCtrl.ID;
+                                this.ChnlMsgRuleDataCtrl.ActionSet.Add(msgAction);
                                 break;
 
                             case FrmAskRuleType.RuleType.NewDataAvailable:
                             case FrmAskRuleType.RuleType.StnRetrieveFailed:
-                                ctrl.ParentID = this.StnMsgRuleDataCtrl.ID;
-                                this.StnMsgRuleDataCtrl.ActionSet.Add(ctrl);
+                                msgAction.ParentID = this.StnMsgRuleDataCtrl.ID;
+                                this.StnMsgRuleDataCtrl.ActionSet.Add(msgAction);
                                 break;
                         }
                         state = WizardState.Done;
                         // True is returned only when this state is reached; every cancel path
                         // leaves the result false.
-                        flag = true;
+                        ruleAdded = true;
                         break;
                 }
             }
@@ -290,7 +290,7 @@ namespace ClassLibraryNotification {
             mail.Dispose();
             sms.Dispose();
             twitter.Dispose();
-            return flag;
+            return ruleAdded;
         }
 
         public event EventHandler OnUserInfoChanged;
@@ -361,17 +361,17 @@ namespace ClassLibraryNotification {
         }
 
         private void CheckEmail() {
-            bool flag = false;
-            foreach (UserInfoDataControl control in this.UserInfoSet) {
+            bool found = false;
+            foreach (UserInfoDataControl user in this.UserInfoSet) {
                 // Matches ignore case when comparing e-mail addresses. A match replaces UserCtrl
                 // with the existing entry, so no duplicate is added.
-                if (string.Compare(control.EmailAddress, this.UserCtrl.EmailAddress, true) == 0) {
-                    this.UserCtrl = control;
-                    flag = true;
+                if (string.Compare(user.EmailAddress, this.UserCtrl.EmailAddress, true) == 0) {
+                    this.UserCtrl = user;
+                    found = true;
                     break;
                 }
             }
-            if (!flag) {
+            if (!found) {
                 // A new recipient is named after its e-mail address and added to the list, and
                 // listeners are told the list changed.
                 this.UserCtrl.UserName = this.UserCtrl.EmailAddress;
@@ -383,17 +383,17 @@ namespace ClassLibraryNotification {
         }
 
         private void CheckSMS() {
-            bool flag = false;
-            foreach (UserInfoDataControl control in this.UserInfoSet) {
+            bool found = false;
+            foreach (UserInfoDataControl user in this.UserInfoSet) {
                 // A user matches only when provider, phone and SMS e-mail all agree; the e-mail
                 // part ignores case.
-                if ((control.SmsProviderID == this.UserCtrl.SmsProviderID) && (control.SmsPhone == this.UserCtrl.SmsPhone) && (string.Compare(control.SmsEmail, this.UserCtrl.SmsEmail, true) == 0)) {
-                    this.UserCtrl = control;
-                    flag = true;
+                if ((user.SmsProviderID == this.UserCtrl.SmsProviderID) && (user.SmsPhone == this.UserCtrl.SmsPhone) && (string.Compare(user.SmsEmail, this.UserCtrl.SmsEmail, true) == 0)) {
+                    this.UserCtrl = user;
+                    found = true;
                     break;
                 }
             }
-            if (!flag) {
+            if (!found) {
                 // A new SMS recipient is named after its phone number.
                 this.UserCtrl.UserName = this.UserCtrl.SmsPhone;
                 this.UserInfoSet.Add(this.UserCtrl);
@@ -404,16 +404,16 @@ namespace ClassLibraryNotification {
         }
 
         private void CheckTwitter() {
-            bool flag = false;
-            foreach (UserInfoDataControl control in this.UserInfoSet) {
+            bool found = false;
+            foreach (UserInfoDataControl user in this.UserInfoSet) {
                 // Token and secret are compared exactly, including case.
-                if ((control.TwitterSecret == this.UserCtrl.TwitterSecret) && (control.TwitterToken == this.UserCtrl.TwitterToken)) {
-                    this.UserCtrl = control;
-                    flag = true;
+                if ((user.TwitterSecret == this.UserCtrl.TwitterSecret) && (user.TwitterToken == this.UserCtrl.TwitterToken)) {
+                    this.UserCtrl = user;
+                    found = true;
                     break;
                 }
             }
-            if (!flag) {
+            if (!found) {
                 // Every new Twitter recipient gets the same name, so several can share the name
                 // "Twitter".
                 this.UserCtrl.UserName = "Twitter";
