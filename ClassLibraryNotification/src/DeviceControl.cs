@@ -81,7 +81,6 @@ namespace ClassLibraryNotification {
             //--
             DurationInMinute = System.Math.Abs(DurationInMinute);        // to ensure DurationInMinute is positive
             DateTime CurrLocalTime = DateTime.Now;
-            CurrLocalTime.AddMinutes(2);
             GsCloud.RetrieveData(this.GetConnectInfo(),
                                  CurrLocalTime.AddMinutes(-DurationInMinute),
                                  CurrLocalTime.AddMinutes(2),
@@ -93,13 +92,9 @@ namespace ClassLibraryNotification {
         /// already updated.
         /// </summary>
         private void FrmCloudCtrl_OnJobStatusAvailable(object sender, ThreadResultControl e) {
-            ThreadJobType ThreadJobType = e.JobToDo;
-            ThreadJobStatusType ThreadJobStatus;
-
-            switch (ThreadJobType) {
+            switch (e.JobToDo) {
                 case ThreadJobType.GetDeviceInfo: // download device config
-                    ThreadJobStatus = e.JobStatus;
-                    switch (ThreadJobStatus) {
+                    switch (e.JobStatus) {
                         case ThreadJobStatusType.Started:
                             break;
                         case ThreadJobStatusType.Finished:
@@ -170,8 +165,7 @@ namespace ClassLibraryNotification {
                     }
                     break;
                 case ThreadJobType.RetrieveData: // download device historic data
-                    ThreadJobStatus = e.JobStatus;
-                    switch (ThreadJobStatus) {
+                    switch (e.JobStatus) {
                         case ThreadJobStatusType.Started:
                             break;
                         case ThreadJobStatusType.Finished: {
@@ -181,13 +175,11 @@ namespace ClassLibraryNotification {
                                  // Takes the largest EpochMilli among the first record of each
                                  // field. Fields with no records are skipped. If every field is
                                  // empty, LastRecUtc is set to 0.
-                                 for (Int32 CastNum = 0; CastNum < JobContainer.Count; CastNum++) {
-                                     if (JobContainer[CastNum].Data.Count > 0) {
-                                         LastRecordUtc = System.Math.Max(LastRecordUtc, (JobContainer[CastNum].Data[0].EpochMilli));
+                                 for (Int32 FieldIndex = 0; FieldIndex < JobContainer.Count; FieldIndex++) {
+                                     if (JobContainer[FieldIndex].Data.Count > 0) {
+                                         LastRecordUtc = System.Math.Max(LastRecordUtc, JobContainer[FieldIndex].Data[0].EpochMilli);
                                      }
                                  }
-
-                                 JobContainer = e.JobCtrl.DataRetrievalJob.JobResultDataTag as List<GsCloudFieldDef>;
 
                                  // LastRecUtc is overwritten by this result, not merged with the
                                  // previous value.
@@ -225,7 +217,7 @@ namespace ClassLibraryNotification {
             Timer TimerTicked = sender as Timer;
             TimerTicked.Enabled = false;
 
-            if ((TimerTicked.Tag is ThreadResultControl)) {
+            if (TimerTicked.Tag is ThreadResultControl) {
                 if (OnConfigRetrieved != null) {
                     OnConfigRetrieved(this, TimerTicked.Tag as ThreadResultControl);
                 }
@@ -245,7 +237,7 @@ namespace ClassLibraryNotification {
             Timer TimerTicked = sender as Timer;
             TimerTicked.Enabled = false;
 
-            if ((TimerTicked.Tag is ThreadResultControl)) {
+            if (TimerTicked.Tag is ThreadResultControl) {
                 if (OnDataRetrieved != null) {
                     OnDataRetrieved(this, TimerTicked.Tag as ThreadResultControl);
                 }
@@ -395,10 +387,10 @@ namespace ClassLibraryNotification {
                 XmlNode NodeChannelSet = XmlCtrl.AddXmlNode(Node1stLevel, XmlTag.ChannelSet, null);
                 // Channels are written in sequence order, and the load adds them back in file
                 // order.
-                for (Int32 Seq1 = 0; Seq1 < this.ChannelSet.Count; Seq1++) {
+                for (Int32 Seq = 0; Seq < this.ChannelSet.Count; Seq++) {
                     XmlNode NodeChnlInfo = XmlCtrl.AddXmlNode(NodeChannelSet, XmlTag.ChnlInfo,        null);
 
-                    ChannelProcessor Channel = this.ChannelSet.GetChannelBySequence(Seq1);
+                    ChannelProcessor Channel = this.ChannelSet.GetChannelBySequence(Seq);
 
                     XmlCtrl.AddXmlNode(NodeChnlInfo, XmlTag.TableName,       Channel.TableName);
                     XmlCtrl.AddXmlNode(NodeChnlInfo, XmlTag.ChnlNumber,      Channel.ChannelNumber);
