@@ -18,7 +18,7 @@ namespace ClassLibraryBase
             if (FirstShown)
             {
                 FirstShown = false;
-                OnWindowsColorToneChagned();
+                OnWindowsColorToneChanged();
                 ExecFirstThingWhenFormShown();
             }
             base.OnShown(e);
@@ -27,7 +27,7 @@ namespace ClassLibraryBase
         protected override void OnSystemColorsChanged(EventArgs e)
         {
             base.OnSystemColorsChanged(e);
-            OnWindowsColorToneChagned();
+            OnWindowsColorToneChanged();
         }
 
         /// <summary>Runs once, when the form is shown for the first time.</summary>
@@ -35,7 +35,7 @@ namespace ClassLibraryBase
         { }
 
         /// <summary>Runs when the form is first shown and when the system colours change.</summary>
-        protected virtual void OnWindowsColorToneChagned()
+        protected virtual void OnWindowsColorToneChanged()
         { }
 
         /// <summary>

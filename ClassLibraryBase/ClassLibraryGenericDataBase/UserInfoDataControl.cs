@@ -23,7 +23,7 @@ namespace ClassLibraryGenericDataBase
 
         public bool IsEmailAvailable { get { return !string.IsNullOrWhiteSpace(EmailAddress); } }
         public bool IsSmsAvailable { get { return !string.IsNullOrWhiteSpace(SmsEmail); } }
-        public bool IsTiwtterAvailable { get { return !string.IsNullOrWhiteSpace(TwitterToken) && !string.IsNullOrWhiteSpace(TwitterSecret); } }
+        public bool IsTwitterAvailable { get { return !string.IsNullOrWhiteSpace(TwitterToken) && !string.IsNullOrWhiteSpace(TwitterSecret); } }
 
         public UserInfoDataControl()
         {

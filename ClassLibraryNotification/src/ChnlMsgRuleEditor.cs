@@ -18,9 +18,9 @@ namespace ClassLibraryNotification
         /// </summary>
         private bool _IsModified;
 
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

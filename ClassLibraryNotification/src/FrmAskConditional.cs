@@ -12,7 +12,7 @@ namespace ClassLibraryNotification
     /// </summary>
     public partial class FrmAskConditional : FormBase
     {
-        protected override void OnWindowsColorToneChagned() { base.OnWindowsColorToneChagned(); NativeDllImport.SyncColor(this); }
+        protected override void OnWindowsColorToneChanged() { base.OnWindowsColorToneChanged(); NativeDllImport.SyncColor(this); }
 
         public ChannelProcessorSet ChannelSet { get; set; }
         public ChnlMsgRuleDataControl DataCtrl { get; set; }

@@ -13,7 +13,7 @@ namespace ClassLibraryNotification
     {
         private UserInfoDataList UserList = new UserInfoDataList();
 
-        protected override void OnWindowsColorToneChagned() { base.OnWindowsColorToneChagned(); NativeDllImport.SyncColor(this); }
+        protected override void OnWindowsColorToneChanged() { base.OnWindowsColorToneChanged(); NativeDllImport.SyncColor(this); }
 
         public FrmAskMail()
         {

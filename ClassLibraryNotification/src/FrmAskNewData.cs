@@ -7,7 +7,7 @@ namespace ClassLibraryNotification
 {
     public partial class FrmAskNewData : FormBase
     {
-        protected override void OnWindowsColorToneChagned() { base.OnWindowsColorToneChagned(); NativeDllImport.SyncColor(this); }
+        protected override void OnWindowsColorToneChanged() { base.OnWindowsColorToneChanged(); NativeDllImport.SyncColor(this); }
         public StnMsgRuleDataControl DataCtrl = new StnMsgRuleDataControl(-1, true, "", "");
 
         public FrmAskNewData()

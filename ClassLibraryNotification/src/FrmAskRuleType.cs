@@ -45,11 +45,11 @@ namespace ClassLibraryNotification
         /// Called when the windows color tone has changed between dark and bright.
         /// Allowing the form to be displayed using the new color tone.
         /// </summary>
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
             // The base handling runs first, and then this form's colors are synced to the new
             // tone.
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

@@ -9,9 +9,9 @@ namespace ClassLibraryNotification
         public enum SendType { Email = 0, Sms, Twitter }
         public SendType SelectedSendType;
 
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

@@ -7,7 +7,7 @@ namespace ClassLibraryNotification
 {
     public partial class FrmAskSms : FormBase
     {
-        protected override void OnWindowsColorToneChagned() { base.OnWindowsColorToneChagned(); NativeDllImport.SyncColor(this); }
+        protected override void OnWindowsColorToneChanged() { base.OnWindowsColorToneChanged(); NativeDllImport.SyncColor(this); }
 
         public FrmAskSms()
         {

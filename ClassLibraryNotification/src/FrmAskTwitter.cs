@@ -18,8 +18,8 @@ namespace ClassLibraryNotification {
         private Label LabelHeadUp;
         private UserInfoEditControl UserInfoEditCtrl;
 
-        protected override void OnWindowsColorToneChagned() {
-            base.OnWindowsColorToneChagned();
+        protected override void OnWindowsColorToneChanged() {
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

@@ -8,9 +8,9 @@ namespace ClassLibraryNotification
 
     public class FrmChannelSelector : FormBase
     {
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             // Runs after the base handler so the native color sync works on the updated tone.
             NativeDllImport.SyncColor(this);
         }

@@ -26,9 +26,9 @@ namespace ClassLibraryNotification
         private Button ButtonCancel;
         private ChnlMsgRuleListEditControl ChnlMsgRuleListEditCtrl;
 
-		protected override void OnWindowsColorToneChagned()
+		protected override void OnWindowsColorToneChanged()
 		{
-			base.OnWindowsColorToneChagned();
+			base.OnWindowsColorToneChanged();
 			NativeDllImport.SyncColor(this) ;
 		}
 

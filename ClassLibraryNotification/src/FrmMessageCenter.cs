@@ -36,9 +36,9 @@ namespace ClassLibraryNotification
 
         #region Windows Events
 
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

@@ -6,7 +6,7 @@ namespace ClassLibraryNotification
     /// <summary>Add Device on the cloud model node: the serial number, API key and daylight saving of the new device.</summary>
     public partial class FrmQueryGScloud : FormBase
     {
-        protected override void OnWindowsColorToneChagned() { base.OnWindowsColorToneChagned(); NativeDllImport.SyncColor(this); }
+        protected override void OnWindowsColorToneChanged() { base.OnWindowsColorToneChanged(); NativeDllImport.SyncColor(this); }
 
         public FrmQueryGScloud()
         {

@@ -133,9 +133,9 @@ namespace ClassLibraryNotification
             if (disposing && (components != null)) components.Dispose();
             base.Dispose(disposing);
         }
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
         #endregion

@@ -17,9 +17,9 @@ namespace ClassLibraryNotification
         private Label LabelMsg;
         private Timer TimerAutoClose;
 
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

@@ -13,9 +13,9 @@ namespace ClassLibraryNotification
 		/// Reapplies the colour sync after the base handler so it follows a system colour tone
 		/// change.
 		/// </summary>
-		protected override void OnWindowsColorToneChagned()
+		protected override void OnWindowsColorToneChanged()
 		{
-			base.OnWindowsColorToneChagned();
+			base.OnWindowsColorToneChanged();
 			NativeDllImport.SyncColor(this);
 		}
 

@@ -20,9 +20,9 @@ namespace ClassLibraryNotification
 
         private UserInfoDataList UserInfoSet;
 
-        protected override void OnWindowsColorToneChagned()
+        protected override void OnWindowsColorToneChanged()
         {
-            base.OnWindowsColorToneChagned();
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 

@@ -214,7 +214,7 @@ namespace ClassLibraryNotification
                 // Only e-mail, SMS and Twitter depend on the user. None is always available.
                 RadioButtonEmail.Enabled = UserInfoCtrl.IsEmailAvailable;
                 RadioButtonSms.Enabled = UserInfoCtrl.IsSmsAvailable;
-                RadioButtonTwitter.Enabled = UserInfoCtrl.IsTiwtterAvailable;
+                RadioButtonTwitter.Enabled = UserInfoCtrl.IsTwitterAvailable;
             }
             else
             {

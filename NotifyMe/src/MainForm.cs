@@ -64,8 +64,8 @@ namespace NotifyMe {
         }
         #endregion
 
-        protected override void OnWindowsColorToneChagned() {
-            base.OnWindowsColorToneChagned();
+        protected override void OnWindowsColorToneChanged() {
+            base.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 
