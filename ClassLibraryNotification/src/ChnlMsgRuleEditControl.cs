@@ -49,7 +49,7 @@ namespace ClassLibraryNotification
         // Change handlers are detached while loading so that filling the fields does not report a
         // data change; the finally block always reattaches them, even after a failure.
         CheckBoxEnabled.CheckedChanged -= new EventHandler(EditCtrl_ValueChanged);
-        ComboBoxConditon.TextChanged -= new EventHandler(EditCtrl_ValueChanged);
+        ComboBoxCondition.TextChanged -= new EventHandler(EditCtrl_ValueChanged);
         NumericUpDownThreshold.ValueChanged -= new EventHandler(EditCtrl_ValueChanged);
         RuleMessageEditCtrl.TextChanged -= new EventHandler(EditCtrl_ValueChanged);
         RadioButtonAux.CheckedChanged -= new EventHandler(EditCtrl_ValueChanged);
@@ -57,16 +57,16 @@ namespace ClassLibraryNotification
         RadioButtonDaily.CheckedChanged -= new EventHandler(EditCtrl_ValueChanged);
         RuleMessageEditCtrl.MaxLength = ChnlMsgRuleTableControl.FormattedMessageLength;
         // The condition pick list is filled only once per control, on the first Set.
-        if (ComboBoxConditon.Items.Count == 0)
+        if (ComboBoxCondition.Items.Count == 0)
           {
-          ChnlMsgRuleDataControl.FillPickList(ComboBoxConditon);
+          ChnlMsgRuleDataControl.FillPickList(ComboBoxCondition);
           }
         // With a null rule every field is cleared, but the data category buttons keep their
         // previous state.
         if (RuleDataCtrl == null)
           {
           CheckBoxEnabled.Checked = false;
-          ComboBoxConditon.SelectedIndex = -1;
+          ComboBoxCondition.SelectedIndex = -1;
           NumericUpDownThreshold.Value = 0.00m;
           LabelID.Text = string.Empty;
           LabelParent.Text = string.Empty;
@@ -76,7 +76,7 @@ namespace ClassLibraryNotification
         else
           {
           CheckBoxEnabled.Checked = RuleDataCtrl.RuleEnabled;
-          ComboBoxConditon.Text = RuleDataCtrl.Condition;
+          ComboBoxCondition.Text = RuleDataCtrl.Condition;
           // Threshold goes from double to decimal here, held to the up-down range, since a value
           // outside it would throw and the rest of the load would be skipped.
           NumericUpDownThreshold.Value = Math.Max(NumericUpDownThreshold.Minimum, Math.Min(NumericUpDownThreshold.Maximum, (decimal)RuleDataCtrl.Threshold));
@@ -95,7 +95,7 @@ namespace ClassLibraryNotification
       finally 
         {
         CheckBoxEnabled.CheckedChanged += new EventHandler(EditCtrl_ValueChanged);
-        ComboBoxConditon.TextChanged += new EventHandler(EditCtrl_ValueChanged);
+        ComboBoxCondition.TextChanged += new EventHandler(EditCtrl_ValueChanged);
         NumericUpDownThreshold.ValueChanged += new EventHandler(EditCtrl_ValueChanged);
         RuleMessageEditCtrl.TextChanged += new EventHandler(EditCtrl_ValueChanged);
         RadioButtonAux.CheckedChanged += new EventHandler(EditCtrl_ValueChanged);
@@ -111,7 +111,7 @@ namespace ClassLibraryNotification
       if (RuleDataCtrl != null)
         {
         RuleDataCtrl.RuleEnabled = CheckBoxEnabled.Checked;
-        RuleDataCtrl.Condition = ComboBoxConditon.Text;
+        RuleDataCtrl.Condition = ComboBoxCondition.Text;
         RuleDataCtrl.Threshold = (double)NumericUpDownThreshold.Value;
         // Stores the editor's plain Text, while Set loads through PushFormattedText.
         RuleDataCtrl.FormattedMessage = RuleMessageEditCtrl.Text;

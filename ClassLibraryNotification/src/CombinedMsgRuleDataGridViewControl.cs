@@ -88,12 +88,12 @@ namespace ClassLibraryNotification
             //
             // Populate DataGridView from ChannelSet
             //
-            for (int ChlnIndex = 0; ChlnIndex < ChannelSet.Count; ChlnIndex++)
+            for (int ChnlIndex = 0; ChnlIndex < ChannelSet.Count; ChnlIndex++)
             {
                 // Rows are appended after any rows already in the grid; nothing is cleared first.
                 // Channels are listed in sequence order, and within each channel by rule, then by
                 // action.
-                ChannelProcessor CP = ChannelSet.GetChannelBySequence(ChlnIndex);
+                ChannelProcessor CP = ChannelSet.GetChannelBySequence(ChnlIndex);
                 //
                 // Copy content from channel rule
                 //

@@ -29,12 +29,12 @@ namespace ClassLibraryNotification
                 base.SendToBack();
             }
 
-            ThreadJobControl JobQueue1 = new ThreadJobControl(ThreadJobType.GetDeviceInfo);
-            JobQueue1.ConnectInfo = ConnectInfo;
+            ThreadJobControl ConfigJob = new ThreadJobControl(ThreadJobType.GetDeviceInfo);
+            ConfigJob.ConnectInfo = ConnectInfo;
 
             // The Stop job is queued right after the real job so the worker ends once that job is
             // done, which raises OnThreadTerminated and starts the close timer.
-            CloudDeviceCtrl.AddQueue(JobQueue1);
+            CloudDeviceCtrl.AddQueue(ConfigJob);
             CloudDeviceCtrl.AddQueue(new ThreadJobControl(ThreadJobType.Stop));
         }
 
@@ -53,17 +53,17 @@ namespace ClassLibraryNotification
                 base.Show();
             }
 
-            ThreadJobControl JobQueue2 = new ThreadJobControl(ThreadJobType.RetrieveData);
+            ThreadJobControl DataJob = new ThreadJobControl(ThreadJobType.RetrieveData);
 
-            JobQueue2.ConnectInfo = ConnectInfo;
-            JobQueue2.DataRetrievalJob.EndDateTime = EndLocalTime;
-            JobQueue2.DataRetrievalJob.StartDateTime = StartLocalTime;
-            JobQueue2.TimeZoneOffsetInMilliSecond = TimeZoneOffsetInMilliSecond;
-            JobQueue2.DataRetrievalJob.JobCondition = ChnlSet;
+            DataJob.ConnectInfo = ConnectInfo;
+            DataJob.DataRetrievalJob.EndDateTime = EndLocalTime;
+            DataJob.DataRetrievalJob.StartDateTime = StartLocalTime;
+            DataJob.TimeZoneOffsetInMilliSecond = TimeZoneOffsetInMilliSecond;
+            DataJob.DataRetrievalJob.JobCondition = ChnlSet;
 
             // The Stop job must follow the retrieval job so the worker thread ends once this range
             // has been fetched.
-            CloudDeviceCtrl.AddQueue(JobQueue2);
+            CloudDeviceCtrl.AddQueue(DataJob);
             CloudDeviceCtrl.AddQueue(new ThreadJobControl(ThreadJobType.Stop));
         }
 

@@ -27,7 +27,7 @@ namespace ClassLibraryNotification
             this.ButtonHide = new System.Windows.Forms.Button();
             this.TabControlMessageCenter = new System.Windows.Forms.TabControl();
             this.TabPageProcessed = new System.Windows.Forms.TabPage();
-            this.DataGridViewProssedMessage = new System.Windows.Forms.DataGridView();
+            this.DataGridViewProcessedMessage = new System.Windows.Forms.DataGridView();
             this.StationName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MsgType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Subject = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -44,7 +44,7 @@ namespace ClassLibraryNotification
             this.PanelTreeSelect.SuspendLayout();
             this.TabControlMessageCenter.SuspendLayout();
             this.TabPageProcessed.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.DataGridViewProssedMessage)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DataGridViewProcessedMessage)).BeginInit();
             this.TabPageProcessing.SuspendLayout();
             this.ContextMenuStripNotifyIcon.SuspendLayout();
             this.SuspendLayout();
@@ -97,7 +97,7 @@ namespace ClassLibraryNotification
             // 
             // TabPageProcessed
             // 
-            this.TabPageProcessed.Controls.Add(this.DataGridViewProssedMessage);
+            this.TabPageProcessed.Controls.Add(this.DataGridViewProcessedMessage);
             this.TabPageProcessed.Location = new System.Drawing.Point(4, 23);
             this.TabPageProcessed.Name = "TabPageProcessed";
             this.TabPageProcessed.Padding = new System.Windows.Forms.Padding(3);
@@ -106,11 +106,11 @@ namespace ClassLibraryNotification
             this.TabPageProcessed.Text = "Message Processed";
             this.TabPageProcessed.UseVisualStyleBackColor = true;
             // 
-            // DataGridViewProssedMessage
+            // DataGridViewProcessedMessage
             // 
-            this.DataGridViewProssedMessage.AllowUserToAddRows = false;
-            this.DataGridViewProssedMessage.AllowUserToDeleteRows = false;
-            this.DataGridViewProssedMessage.AllowUserToResizeRows = false;
+            this.DataGridViewProcessedMessage.AllowUserToAddRows = false;
+            this.DataGridViewProcessedMessage.AllowUserToDeleteRows = false;
+            this.DataGridViewProcessedMessage.AllowUserToResizeRows = false;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F);
@@ -118,9 +118,9 @@ namespace ClassLibraryNotification
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.DataGridViewProssedMessage.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.DataGridViewProssedMessage.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DataGridViewProssedMessage.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.DataGridViewProcessedMessage.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.DataGridViewProcessedMessage.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DataGridViewProcessedMessage.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.StationName,
             this.MsgType,
             this.Subject,
@@ -135,14 +135,14 @@ namespace ClassLibraryNotification
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.DataGridViewProssedMessage.DefaultCellStyle = dataGridViewCellStyle2;
-            this.DataGridViewProssedMessage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DataGridViewProssedMessage.Location = new System.Drawing.Point(3, 3);
-            this.DataGridViewProssedMessage.Name = "DataGridViewProssedMessage";
-            this.DataGridViewProssedMessage.ReadOnly = true;
-            this.DataGridViewProssedMessage.RowHeadersVisible = false;
-            this.DataGridViewProssedMessage.Size = new System.Drawing.Size(838, 256);
-            this.DataGridViewProssedMessage.TabIndex = 0;
+            this.DataGridViewProcessedMessage.DefaultCellStyle = dataGridViewCellStyle2;
+            this.DataGridViewProcessedMessage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DataGridViewProcessedMessage.Location = new System.Drawing.Point(3, 3);
+            this.DataGridViewProcessedMessage.Name = "DataGridViewProcessedMessage";
+            this.DataGridViewProcessedMessage.ReadOnly = true;
+            this.DataGridViewProcessedMessage.RowHeadersVisible = false;
+            this.DataGridViewProcessedMessage.Size = new System.Drawing.Size(838, 256);
+            this.DataGridViewProcessedMessage.TabIndex = 0;
             // 
             // StationName
             // 
@@ -268,7 +268,7 @@ namespace ClassLibraryNotification
             this.PanelTreeSelect.ResumeLayout(false);
             this.TabControlMessageCenter.ResumeLayout(false);
             this.TabPageProcessed.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.DataGridViewProssedMessage)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DataGridViewProcessedMessage)).EndInit();
             this.TabPageProcessing.ResumeLayout(false);
             this.ContextMenuStripNotifyIcon.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -288,7 +288,7 @@ namespace ClassLibraryNotification
         private System.Windows.Forms.ToolStripMenuItem HideMinimizeToolStripMenuItem;
         protected System.Windows.Forms.NotifyIcon NotifyIconSystem;
         private System.Windows.Forms.TabPage TabPageProcessed;
-        private System.Windows.Forms.DataGridView DataGridViewProssedMessage;
+        private System.Windows.Forms.DataGridView DataGridViewProcessedMessage;
         private System.Windows.Forms.DataGridViewTextBoxColumn StationName;
         private System.Windows.Forms.DataGridViewTextBoxColumn MsgType;
         private System.Windows.Forms.DataGridViewTextBoxColumn Subject;

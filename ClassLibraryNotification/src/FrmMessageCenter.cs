@@ -14,7 +14,7 @@ namespace ClassLibraryNotification
         #region Processed Message Table
 
         /// <summary>
-        /// The values are column indexes into DataGridViewProssedMessage and must follow the order
+        /// The values are column indexes into DataGridViewProcessedMessage and must follow the order
         /// in which the designer adds the columns.
         /// </summary>
         private enum FieldName : int
@@ -183,29 +183,29 @@ namespace ClassLibraryNotification
             // Rows are inserted at index 0, so the last row is the oldest; trimming from the end
             // keeps the 500 newest. The check runs before the insert below, so the grid can
             // briefly hold 501 rows.
-            while (DataGridViewProssedMessage.Rows.Count > 500)
+            while (DataGridViewProcessedMessage.Rows.Count > 500)
             {
-                DataGridViewProssedMessage.Rows.RemoveAt(DataGridViewProssedMessage.Rows.Count - 1);
+                DataGridViewProcessedMessage.Rows.RemoveAt(DataGridViewProcessedMessage.Rows.Count - 1);
             }
 
             #endregion Remove Old Message
             #region If the Message is already listed, add it as discarded
             bool Processed = false;
 
-            for (int rows = 0; rows < DataGridViewProssedMessage.Rows.Count; rows++)
+            for (int rows = 0; rows < DataGridViewProcessedMessage.Rows.Count; rows++)
             {
                 try
                 {
                     // The CRC16 cell is matched by index, so the FieldName order must stay the
                     // same as the grid's column order. A cell that is not an int throws, and the
                     // empty catch skips that row.
-                    int ValueCRC16 = (int)DataGridViewProssedMessage[(int)FieldName.CRC16, rows].Value;
+                    int ValueCRC16 = (int)DataGridViewProcessedMessage[(int)FieldName.CRC16, rows].Value;
 
                     if (ValueCRC16 == JobCtrl.CRC16)
                     {
                         // A repeat CRC16 is still listed, as Discarded, but it is not logged and
                         // never reaches MessageDevice.AddQueue.
-                        DataGridViewProssedMessage.Rows.Insert(0,
+                        DataGridViewProcessedMessage.Rows.Insert(0,
                             JobCtrl.StationName,                            // Column StationName;
                             JobCtrl.JobToDo,                                // Column MsgType;
                             JobCtrl.MessageToGo.Subject,                    // Column Subject;
@@ -226,7 +226,7 @@ namespace ClassLibraryNotification
 
             if (!Processed)
             {
-                DataGridViewProssedMessage.Rows.Insert(0,
+                DataGridViewProcessedMessage.Rows.Insert(0,
                     JobCtrl.StationName,                             // Column StationName;
                     JobCtrl.JobToDo,                                 // Column MsgType;
                     JobCtrl.MessageToGo.Subject,                     // Column Subject;
@@ -325,18 +325,18 @@ namespace ClassLibraryNotification
                 case ThreadJobStatusType.Failed:
                     // The grid is scanned from the top, which holds the newest rows, so the first
                     // row with a matching CRC16 that was not discarded is the entry of this job.
-                    for (int rows = 0; rows < DataGridViewProssedMessage.Rows.Count; rows++)
+                    for (int rows = 0; rows < DataGridViewProcessedMessage.Rows.Count; rows++)
                     {
                         try
                         {
-                            int ValueRow = (int)DataGridViewProssedMessage[(int)FieldName.CRC16, rows].Value;
+                            int ValueRow = (int)DataGridViewProcessedMessage[(int)FieldName.CRC16, rows].Value;
                             if (ValueRow == e.JobCtrl.CRC16)
                             {
                                 // Only update rows that were not discarded as duplicates
-                                if ((ThreadJobStatusType)DataGridViewProssedMessage[(int)FieldName.Status, rows].Value != ThreadJobStatusType.Discarded)
+                                if ((ThreadJobStatusType)DataGridViewProcessedMessage[(int)FieldName.Status, rows].Value != ThreadJobStatusType.Discarded)
                                 {
-                                    DataGridViewProssedMessage[(int)FieldName.TimeStamp, rows].Value = DateTime.Now;
-                                    DataGridViewProssedMessage[(int)FieldName.Status, rows].Value = e.JobStatus;
+                                    DataGridViewProcessedMessage[(int)FieldName.TimeStamp, rows].Value = DateTime.Now;
+                                    DataGridViewProcessedMessage[(int)FieldName.Status, rows].Value = e.JobStatus;
 
                                     WriteDiagnosticTitle(e.JobCtrl.StationName, "[Alarm Message].." + e.JobStatus.ToString());
                                     // Scanning goes on past Discarded rows of the same CRC16, to

@@ -18,7 +18,7 @@ namespace ClassLibraryNotification
             this.GroupBoxRule = new System.Windows.Forms.GroupBox();
             this.PanelRule = new System.Windows.Forms.Panel();
             this.PanelCondition = new System.Windows.Forms.Panel();
-            this.ComboBoxConditon = new System.Windows.Forms.ComboBox();
+            this.ComboBoxCondition = new System.Windows.Forms.ComboBox();
             this.PanelThreshold = new System.Windows.Forms.Panel();
             this.NumericUpDownThreshold = new System.Windows.Forms.NumericUpDown();
             this.PanelAdd = new System.Windows.Forms.Panel();
@@ -88,7 +88,7 @@ namespace ClassLibraryNotification
             // 
             // PanelCondition
             // 
-            this.PanelCondition.Controls.Add(this.ComboBoxConditon);
+            this.PanelCondition.Controls.Add(this.ComboBoxCondition);
             this.PanelCondition.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PanelCondition.Location = new System.Drawing.Point(72, 0);
             this.PanelCondition.Name = "PanelCondition";
@@ -96,16 +96,16 @@ namespace ClassLibraryNotification
             this.PanelCondition.Size = new System.Drawing.Size(329, 32);
             this.PanelCondition.TabIndex = 21;
             // 
-            // ComboBoxConditon
+            // ComboBoxCondition
             // 
-            this.ComboBoxConditon.Dock = System.Windows.Forms.DockStyle.Top;
-            this.ComboBoxConditon.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ComboBoxConditon.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ComboBoxConditon.FormattingEnabled = true;
-            this.ComboBoxConditon.Location = new System.Drawing.Point(3, 4);
-            this.ComboBoxConditon.Name = "ComboBoxConditon";
-            this.ComboBoxConditon.Size = new System.Drawing.Size(323, 22);
-            this.ComboBoxConditon.TabIndex = 15;
+            this.ComboBoxCondition.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ComboBoxCondition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ComboBoxCondition.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.ComboBoxCondition.FormattingEnabled = true;
+            this.ComboBoxCondition.Location = new System.Drawing.Point(3, 4);
+            this.ComboBoxCondition.Name = "ComboBoxCondition";
+            this.ComboBoxCondition.Size = new System.Drawing.Size(323, 22);
+            this.ComboBoxCondition.TabIndex = 15;
             // 
             // PanelThreshold
             // 
@@ -462,7 +462,7 @@ namespace ClassLibraryNotification
         private System.Windows.Forms.Button ButtonInsertDateTime;
         private System.Windows.Forms.GroupBox GroupBoxInsertItem;
         protected System.Windows.Forms.CheckBox CheckBoxEnabled;
-        protected System.Windows.Forms.ComboBox ComboBoxConditon;
+        protected System.Windows.Forms.ComboBox ComboBoxCondition;
         protected System.Windows.Forms.NumericUpDown NumericUpDownThreshold;
         protected System.Windows.Forms.Button ButtonAdd;
         protected System.Windows.Forms.Button ButtonRemove;

@@ -221,29 +221,29 @@ namespace ClassLibraryNotification
                 DataGridViewRules.SuspendLayout();
                 try
                 {
-                    int UpdatRowIndex = 0;
+                    int UpdateRowIndex = 0;
 
                     int SelectedRowIndex = -1;
                     // Every row tagged with the edited rule is removed. The index advances only
                     // when nothing was removed, because RemoveAt shifts the following rows up.
-                    while (UpdatRowIndex < DataGridViewRules.Rows.Count)
+                    while (UpdateRowIndex < DataGridViewRules.Rows.Count)
                     {
-                        if (DataGridViewRules[ColRuleEnabled.Index, UpdatRowIndex].Tag.Equals(RuleCtrl))
+                        if (DataGridViewRules[ColRuleEnabled.Index, UpdateRowIndex].Tag.Equals(RuleCtrl))
                         {
                             // The first removed position is kept, so the rule's rows go back where
                             // they were.
-                            if (SelectedRowIndex < 0) SelectedRowIndex = UpdatRowIndex;
-                            DataGridViewRules.Rows.RemoveAt(UpdatRowIndex);
+                            if (SelectedRowIndex < 0) SelectedRowIndex = UpdateRowIndex;
+                            DataGridViewRules.Rows.RemoveAt(UpdateRowIndex);
                         }
                         else
-                            UpdatRowIndex++;
+                            UpdateRowIndex++;
                     }
 
                     if (RuleCtrl.ActionSet.Count > 0)
                     {
                         if (SelectedRowIndex >= 0)
                         {
-                            UpdatRowIndex = SelectedRowIndex;
+                            UpdateRowIndex = SelectedRowIndex;
 
                             foreach (MsgActionDataControl ActionCtrl in RuleCtrl.ActionSet)
                             {
@@ -254,20 +254,20 @@ namespace ClassLibraryNotification
                                 UpdateDataGridViewRow(SelectedRowIndex, RuleCtrl, ActionCtrl);
                                 SelectedRowIndex++;
                             }
-                            DataGridViewRules.Rows[UpdatRowIndex].Selected = true;
+                            DataGridViewRules.Rows[UpdateRowIndex].Selected = true;
                         }
                         else
                         {
                             // If no row matched the returned rule, its rows are appended at the
                             // end instead.
-                            UpdatRowIndex = DataGridViewRules.Rows.Count;
+                            UpdateRowIndex = DataGridViewRules.Rows.Count;
                             foreach (MsgActionDataControl ActionCtrl in RuleCtrl.ActionSet)
                             {
                                 SelectedRowIndex = DataGridViewRules.Rows.Add();
                                 UpdateDataGridViewRow(SelectedRowIndex, RuleCtrl, ActionCtrl);
                                 SelectedRowIndex++;
                             }
-                            DataGridViewRules.Rows[UpdatRowIndex].Selected = true;
+                            DataGridViewRules.Rows[UpdateRowIndex].Selected = true;
                         }
                     }
                     else

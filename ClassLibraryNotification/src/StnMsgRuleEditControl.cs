@@ -30,21 +30,21 @@ namespace ClassLibraryNotification
       try
         {
         CheckBoxEnabled.CheckedChanged -= new EventHandler(EditCtrl_ValueChanged);
-        ComboBoxConditon.TextChanged -= new EventHandler(EditCtrl_ValueChanged);
+        ComboBoxCondition.TextChanged -= new EventHandler(EditCtrl_ValueChanged);
         RuleMessageEditCtrl.TextChanged -= new EventHandler(EditCtrl_ValueChanged);
         // Sets the message length limit before the text is pushed in, so loaded text is held to
         // the table's field length.
         RuleMessageEditCtrl.MaxLength = StnMsgRuleTableControl.FormattedMessageLength;
-        if (ComboBoxConditon.Items.Count == 0)
+        if (ComboBoxCondition.Items.Count == 0)
           {
-          StnMsgRuleDataControl.FillPickList(ComboBoxConditon.Items);
+          StnMsgRuleDataControl.FillPickList(ComboBoxCondition.Items);
           }
         // The rule is kept so that Get can write back into the same object the actions belong to.
         this.RuleDataCtrl = RuleDataCtrl; // Must remember this because the Action UserControl needs...
         if (RuleDataCtrl == null)
           {
           CheckBoxEnabled.Checked = false;
-          ComboBoxConditon.SelectedIndex = -1;
+          ComboBoxCondition.SelectedIndex = -1;
           LabelID.Text = string.Empty;
           LabelParent.Text = string.Empty;
           RuleMessageEditCtrl.Text = string.Empty;
@@ -53,7 +53,7 @@ namespace ClassLibraryNotification
         else
           {
           CheckBoxEnabled.Checked = RuleDataCtrl.RuleEnabled;
-          ComboBoxConditon.Text = RuleDataCtrl.Condition;
+          ComboBoxCondition.Text = RuleDataCtrl.Condition;
           LabelID.Text = RuleDataCtrl.ID.ToString();
           // Station rules have no parent shown, so the label is always cleared.
           LabelParent.Text = string.Empty;
@@ -70,7 +70,7 @@ namespace ClassLibraryNotification
       finally 
         {
         CheckBoxEnabled.CheckedChanged += new EventHandler(EditCtrl_ValueChanged);
-        ComboBoxConditon.TextChanged += new EventHandler(EditCtrl_ValueChanged);
+        ComboBoxCondition.TextChanged += new EventHandler(EditCtrl_ValueChanged);
         RuleMessageEditCtrl.TextChanged += new EventHandler(EditCtrl_ValueChanged);
         }
       }
@@ -81,7 +81,7 @@ namespace ClassLibraryNotification
       if (RuleDataCtrl != null)
         {
         RuleDataCtrl.RuleEnabled = CheckBoxEnabled.Checked;
-        RuleDataCtrl.Condition = ComboBoxConditon.Text;
+        RuleDataCtrl.Condition = ComboBoxCondition.Text;
         RuleDataCtrl.FormattedMessage = RuleMessageEditCtrl.Text;
         Get(RuleDataCtrl.ActionSet);
         }
@@ -99,7 +99,7 @@ namespace ClassLibraryNotification
     /// </summary>
     private void CheckFormattedMsg()
       {
-      StnMsgRuleDataControl.ConditionType Condition = StnMsgRuleDataControl.GetConditionType(ComboBoxConditon.Text);
+      StnMsgRuleDataControl.ConditionType Condition = StnMsgRuleDataControl.GetConditionType(ComboBoxCondition.Text);
       GroupBoxMessage.Enabled = (Condition == StnMsgRuleDataControl.ConditionType.System);
       GroupMessageVisible = GroupBoxMessage.Enabled;
       }
@@ -107,7 +107,7 @@ namespace ClassLibraryNotification
     private void EditCtrl_ValueChanged(object sender, EventArgs e)
       {
       // Some behavioral items brought aboard to administer the checking of properties...
-      if (sender.Equals(ComboBoxConditon)) CheckFormattedMsg();
+      if (sender.Equals(ComboBoxCondition)) CheckFormattedMsg();
       
       // Now transmit value changed event for data entry changes...
       EditCtrlDataChanged();
@@ -163,10 +163,10 @@ namespace ClassLibraryNotification
             // 
             this.RuleMessageEditCtrl.Size = new System.Drawing.Size(500, 122);
             // 
-            // ComboBoxConditon
+            // ComboBoxCondition
             // 
-            this.ComboBoxConditon.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ComboBoxConditon.Size = new System.Drawing.Size(241, 22);
+            this.ComboBoxCondition.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.ComboBoxCondition.Size = new System.Drawing.Size(241, 22);
             // 
             // GroupBoxRule
             // 

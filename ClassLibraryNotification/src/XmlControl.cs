@@ -18,20 +18,20 @@ namespace ClassLibraryNotification
         /// </summary>
         public static XmlControlBase ReadXmlString(string XmlString)
         {
-            XmlControlBase APlotSetCtrl = null;
+            XmlControlBase XmlCtrl = null;
 
             try
             {
-                APlotSetCtrl = new XmlControl();
-                APlotSetCtrl.LoadXml(XmlString);
+                XmlCtrl = new XmlControl();
+                XmlCtrl.LoadXml(XmlString);
             }
             catch (Exception ex)
             {
                 AccessoryLibrary.ShowException(ex);
-                APlotSetCtrl = null;
+                XmlCtrl = null;
             }
 
-            return APlotSetCtrl;
+            return XmlCtrl;
         }
 
         /// <summary>
@@ -40,20 +40,20 @@ namespace ClassLibraryNotification
         /// </summary>
         public static XmlControl ReadXmlFile(string FileName)
         {
-            XmlControl APlotSetCtrl = null;
+            XmlControl XmlCtrl = null;
 
             try
             {
-                APlotSetCtrl = new XmlControl();
-                APlotSetCtrl.Load(FileName);
+                XmlCtrl = new XmlControl();
+                XmlCtrl.Load(FileName);
             }
             catch (Exception ex)
             {
                 AccessoryLibrary.ShowException(ex);
-                APlotSetCtrl = null;
+                XmlCtrl = null;
             }
 
-            return APlotSetCtrl;
+            return XmlCtrl;
         }
     }
 }

@@ -566,18 +566,18 @@ namespace NotifyMe {
                             return;
                         }
 
-                        TreeNode DevceNode = ModelNode.Nodes.Add(FrmQuery.SerialNumber);
-                        NotifyTreeNodeControl Ctrl = new NotifyTreeNodeControl(NtfTreeNodeType.Device, DevceNode, FolderName, CommonNodeArea.SelectedNodeCtrl.ModelType);
+                        TreeNode DeviceNode = ModelNode.Nodes.Add(FrmQuery.SerialNumber);
+                        NotifyTreeNodeControl Ctrl = new NotifyTreeNodeControl(NtfTreeNodeType.Device, DeviceNode, FolderName, CommonNodeArea.SelectedNodeCtrl.ModelType);
                         Ctrl.DeviceCtrl.SerialNumber = FrmQuery.SerialNumber;
                         Ctrl.DeviceCtrl.ApiKey = FrmQuery.ApiKey;
                         Ctrl.DeviceCtrl.DayLightSaving = FrmQuery.DayLightSaving;
                         Ctrl.DeviceCtrl.SaveToXML();
-                        DevceNode.Tag = Ctrl;
+                        DeviceNode.Tag = Ctrl;
 
                         // Selecting the node raises AfterSelect, which reads the Tag set above and
                         // reloads the device from the file just written. Saving must therefore
                         // come first.
-                        TreeViewCtrl.SelectedNode = DevceNode;
+                        TreeViewCtrl.SelectedNode = DeviceNode;
                     }
                     FrmQuery.Dispose();
                     break;

@@ -116,7 +116,7 @@ namespace NotifyMe.Tests
                 Assert.True(Ui.PumpUntil(() => Results.Count(Result => Result.JobStatus != ThreadJobStatusType.Processing) == 3));
                 Assert.All(Results.Where(Result => Result.JobStatus != ThreadJobStatusType.Processing), Result => Assert.Equal(ThreadJobStatusType.Processed, Result.JobStatus));
                 Form Window = (Form)typeof(MessageCenter).GetField("MessageCenterWindow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                DataGridView Grid = Ui.Field<DataGridView>(Window, "DataGridViewProssedMessage");
+                DataGridView Grid = Ui.Field<DataGridView>(Window, "DataGridViewProcessedMessage");
                 Assert.Equal(new object[] { ThreadJobStatusType.Discarded, ThreadJobStatusType.Processed, ThreadJobStatusType.Processed, ThreadJobStatusType.Processed }, Grid.Rows.Cast<DataGridViewRow>().Select(Row => Row.Cells[5].Value).Take(4));
 
                 string[] Mails = TestServices.Mails().Except(MailsBefore).ToArray();
