@@ -160,8 +160,8 @@ namespace ClassLibraryNotification
 				}
 				// The label colours are reset to the control's own colour each time a channel is
 				// loaded.
-				this.LabelChannelName.ForeColor = base.ForeColor;
-				this.LabelChannelNumber.ForeColor = base.ForeColor;
+				this.LabelChannelName.ForeColor = this.ForeColor;
+				this.LabelChannelNumber.ForeColor = this.ForeColor;
 				this.CheckBoxChannelVisible.Checked = CP.Visible;
 				this.CheckBoxTopHour.Checked = CP.TopHour;
 				// IndexOf returns -1 when CP.DataTypeString is not one of the enum names. Setting
@@ -769,7 +769,7 @@ namespace ClassLibraryNotification
 			((System.ComponentModel.ISupportInitialize)this.NumericUpDownRealTimeLoc).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.NumericUpDownChannelPrecision).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.NumericUpDownChannelNumber).BeginInit();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.MaskedTextBoxAliasName.Location = new System.Drawing.Point(272, 64);
 			this.MaskedTextBoxAliasName.Name = "MaskedTextBoxAliasName";
 			this.MaskedTextBoxAliasName.Size = new System.Drawing.Size(217, 22);
@@ -939,41 +939,41 @@ namespace ClassLibraryNotification
 			this.LabelChannelName.Size = new System.Drawing.Size(85, 14);
 			this.LabelChannelName.TabIndex = 29;
 			this.LabelChannelName.Text = "Channel Name";
-			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
-			base.AutoScaleMode = AutoScaleMode.Font;
-			base.Controls.Add(this.MaskedTextBoxAliasName);
-			base.Controls.Add(this.LabelAliasName);
-			base.Controls.Add(this.MaskedTextBoxDescriptorNumber);
-			base.Controls.Add(this.LabelDescriptorNumber);
-			base.Controls.Add(this.MaskedTextBoxRawValueType);
-			base.Controls.Add(this.LabelRawValueType);
-			base.Controls.Add(this.CheckBoxTopHour);
-			base.Controls.Add(this.NumericUpDownRealTimeLoc);
-			base.Controls.Add(this.LabelRealTimeLoc);
-			base.Controls.Add(this.CheckBoxChannelVisible);
-			base.Controls.Add(this.MaskedTextBoxChannelFullVoltage);
-			base.Controls.Add(this.MaskedTextBoxChannelUnit);
-			base.Controls.Add(this.ComboBoxChannelType);
-			base.Controls.Add(this.MaskedTextBoxChannelOffSet);
-			base.Controls.Add(this.MaskedTextBoxChannelMultiplier);
-			base.Controls.Add(this.NumericUpDownChannelPrecision);
-			base.Controls.Add(this.LabelFullScale);
-			base.Controls.Add(this.LabelOffSet);
-			base.Controls.Add(this.LabelMultiplier);
-			base.Controls.Add(this.label19);
-			base.Controls.Add(this.label18);
-			base.Controls.Add(this.label15);
-			base.Controls.Add(this.NumericUpDownChannelNumber);
-			base.Controls.Add(this.LabelChannelNumber);
-			base.Controls.Add(this.MaskedTextBoxChannelName);
-			base.Controls.Add(this.LabelChannelName);
-			base.Name = "ChannelBasicInfoEditControl";
-			base.Size = new System.Drawing.Size(516, 379);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.Controls.Add(this.MaskedTextBoxAliasName);
+			this.Controls.Add(this.LabelAliasName);
+			this.Controls.Add(this.MaskedTextBoxDescriptorNumber);
+			this.Controls.Add(this.LabelDescriptorNumber);
+			this.Controls.Add(this.MaskedTextBoxRawValueType);
+			this.Controls.Add(this.LabelRawValueType);
+			this.Controls.Add(this.CheckBoxTopHour);
+			this.Controls.Add(this.NumericUpDownRealTimeLoc);
+			this.Controls.Add(this.LabelRealTimeLoc);
+			this.Controls.Add(this.CheckBoxChannelVisible);
+			this.Controls.Add(this.MaskedTextBoxChannelFullVoltage);
+			this.Controls.Add(this.MaskedTextBoxChannelUnit);
+			this.Controls.Add(this.ComboBoxChannelType);
+			this.Controls.Add(this.MaskedTextBoxChannelOffSet);
+			this.Controls.Add(this.MaskedTextBoxChannelMultiplier);
+			this.Controls.Add(this.NumericUpDownChannelPrecision);
+			this.Controls.Add(this.LabelFullScale);
+			this.Controls.Add(this.LabelOffSet);
+			this.Controls.Add(this.LabelMultiplier);
+			this.Controls.Add(this.label19);
+			this.Controls.Add(this.label18);
+			this.Controls.Add(this.label15);
+			this.Controls.Add(this.NumericUpDownChannelNumber);
+			this.Controls.Add(this.LabelChannelNumber);
+			this.Controls.Add(this.MaskedTextBoxChannelName);
+			this.Controls.Add(this.LabelChannelName);
+			this.Name = "ChannelBasicInfoEditControl";
+			this.Size = new System.Drawing.Size(516, 379);
 			((System.ComponentModel.ISupportInitialize)this.NumericUpDownRealTimeLoc).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.NumericUpDownChannelPrecision).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.NumericUpDownChannelNumber).EndInit();
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 	}
 }

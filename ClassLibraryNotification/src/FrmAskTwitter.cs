@@ -19,7 +19,7 @@ namespace ClassLibraryNotification {
         private UserInfoEditControl UserInfoEditCtrl;
 
         protected override void OnWindowsColorToneChanged() {
-            base.OnWindowsColorToneChanged();
+            this.OnWindowsColorToneChanged();
             NativeDllImport.SyncColor(this);
         }
 
@@ -43,7 +43,7 @@ namespace ClassLibraryNotification {
             // with Cancel.
             e.Cancel = MessageBox.Show("Are you sure you want to cancel the wizard?", "Cancel Wizard", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No;
             if (!e.Cancel) {
-                base.DialogResult = DialogResult.Cancel;
+                this.DialogResult = DialogResult.Cancel;
             }
         }
 
@@ -56,12 +56,12 @@ namespace ClassLibraryNotification {
             // The close handler is removed first so the Back button does not trigger the cancel
             // prompt; Retry tells the wizard to step back.
             this.FormClosing -= new FormClosingEventHandler(this.Frm_FormClosing);
-            base.DialogResult = DialogResult.Retry;
+            this.DialogResult = DialogResult.Retry;
         }
 
         private void ButtonOK_Click(object sender, EventArgs e) {
             this.FormClosing -= new FormClosingEventHandler(this.Frm_FormClosing);
-            base.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.OK;
         }
 
         public UserInfoDataControl UserCtrl {
@@ -120,7 +120,7 @@ namespace ClassLibraryNotification {
             this.LabelHeadUp = new Label();
             this.UserInfoEditCtrl = new UserInfoEditControl();
             this.PanelChannelAddDel.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.PanelChannelAddDel.Controls.Add(this.ButtonCancel);
             this.PanelChannelAddDel.Controls.Add(this.ButtonOK);
             this.PanelChannelAddDel.Dock = DockStyle.Bottom;
@@ -128,12 +128,12 @@ namespace ClassLibraryNotification {
             this.PanelChannelAddDel.Name = "PanelChannelAddDel";
             this.PanelChannelAddDel.Padding = new Padding(0, 3, 0, 2);
             this.PanelChannelAddDel.Size = new Size(586, 34);
-            this.PanelChannelAddDel.TabIndex = 0x1d;
+            this.PanelChannelAddDel.TabIndex = 29;
             this.ButtonCancel.Dock = DockStyle.Right;
             this.ButtonCancel.Image = Properties.Resources.DataContainer_MovePreviousHS;
-            this.ButtonCancel.Location = new Point(0x143, 3);
+            this.ButtonCancel.Location = new Point(323, 3);
             this.ButtonCancel.Name = "ButtonCancel";
-            this.ButtonCancel.Size = new Size(0x83, 0x1d);
+            this.ButtonCancel.Size = new Size(131, 29);
             this.ButtonCancel.TabIndex = 1;
             this.ButtonCancel.Text = "Back";
             this.ButtonCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -141,9 +141,9 @@ namespace ClassLibraryNotification {
             this.ButtonCancel.Click += new EventHandler(this.ButtonCancel_Click);
             this.ButtonOK.Dock = DockStyle.Right;
             this.ButtonOK.Image = Properties.Resources.DataContainer_MoveLastHS;
-            this.ButtonOK.Location = new Point(0x1c6, 3);
+            this.ButtonOK.Location = new Point(454, 3);
             this.ButtonOK.Name = "ButtonOK";
-            this.ButtonOK.Size = new Size(0x84, 0x1d);
+            this.ButtonOK.Size = new Size(132, 29);
             this.ButtonOK.TabIndex = 0;
             this.ButtonOK.Text = "Finish";
             this.ButtonOK.TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -154,7 +154,7 @@ namespace ClassLibraryNotification {
             this.LabelHeadUp.Location = new Point(7, 3);
             this.LabelHeadUp.Name = "LabelHeadUp";
             this.LabelHeadUp.Size = new Size(586, 108);
-            this.LabelHeadUp.TabIndex = 0x1f;
+            this.LabelHeadUp.TabIndex = 31;
             this.LabelHeadUp.Text = resources.GetString("LabelHeadUp.Text");
             this.LabelHeadUp.TextAlign = ContentAlignment.MiddleLeft;
             this.UserInfoEditCtrl.AutoScroll = true;
@@ -169,29 +169,29 @@ namespace ClassLibraryNotification {
             this.UserInfoEditCtrl.GroupTwitterText = "Twitter";
             this.UserInfoEditCtrl.GroupTwitterVisible = true;
             this.UserInfoEditCtrl.IdVisible = false;
-            this.UserInfoEditCtrl.Location = new Point(7, 0x6f);
+            this.UserInfoEditCtrl.Location = new Point(7, 111);
             this.UserInfoEditCtrl.Name = "UserInfoEditCtrl";
             this.UserInfoEditCtrl.Padding = new Padding(7, 6, 7, 6);
             this.UserInfoEditCtrl.PresetDropDownCount = 0;
             this.UserInfoEditCtrl.ReadOnly = false;
-            this.UserInfoEditCtrl.Size = new Size(0x24a, 0x95);
-            this.UserInfoEditCtrl.TabIndex = 0x20;
+            this.UserInfoEditCtrl.Size = new Size(586, 149);
+            this.UserInfoEditCtrl.TabIndex = 32;
             this.UserInfoEditCtrl.OnDataChanged += new EventHandler(this.UserInfoEditCtrl_OnDataChanged);
-            base.AutoScaleDimensions = new SizeF(7f, 14f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(600, 0x129);
-            base.Controls.Add(this.UserInfoEditCtrl);
-            base.Controls.Add(this.LabelHeadUp);
-            base.Controls.Add(this.PanelChannelAddDel);
-            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            base.Name = "FrmAskTwitter";
-            base.Padding = new Padding(7, 3, 7, 3);
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AutoScaleDimensions = new SizeF(7f, 14f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(600, 297);
+            this.Controls.Add(this.UserInfoEditCtrl);
+            this.Controls.Add(this.LabelHeadUp);
+            this.Controls.Add(this.PanelChannelAddDel);
+            this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            this.Name = "FrmAskTwitter";
+            this.Padding = new Padding(7, 3, 7, 3);
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Notification Setup";
             this.FormClosing += new FormClosingEventHandler(this.Frm_FormClosing);
             this.Shown += new EventHandler(this.Frm_Shown);
             this.PanelChannelAddDel.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

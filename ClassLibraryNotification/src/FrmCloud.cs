@@ -22,11 +22,11 @@ namespace ClassLibraryNotification
         /// </summary>
         public void GetConfig(ConnectInfoType ConnectInfo, bool IsAuto = false)
         {
-            base.Show();
+            this.Show();
 
             if (IsAuto == true)
             {
-                base.SendToBack();
+                this.SendToBack();
             }
 
             ThreadJobControl ConfigJob = new ThreadJobControl(ThreadJobType.GetDeviceInfo);
@@ -50,7 +50,7 @@ namespace ClassLibraryNotification
             // without showing it.
             if (IsAuto == false)
             {
-                base.Show();
+                this.Show();
             }
 
             ThreadJobControl DataJob = new ThreadJobControl(ThreadJobType.RetrieveData);
@@ -73,7 +73,7 @@ namespace ClassLibraryNotification
 
         private void CloudDeviceCtrl_OnThreadTerminated(object sender, EventArgs e)
         {
-            base.EnableCloseWindowTimer();
+            this.EnableCloseWindowTimer();
         }
 
         private void CloudDeviceCtrl_OnMessageAvailable(object sender, ThreadResultControl e)
