@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 
@@ -70,11 +71,8 @@ namespace ClassLibraryGenericDataBase
             return string.Join(string.Empty, Parts);
         }
     }
-}
 
-namespace ClassLibraryGenericDataBase
-{
-    public class MsgRuleDataList<T> : System.Collections.Generic.List<T> where T : MsgRuleDataControlBase
+    public class MsgRuleDataList<T> : List<T> where T : MsgRuleDataControlBase
     {
         /// <summary>Gives each rule the actions whose ParentID is its ID.</summary>
         public void AssignActionSet(MsgActionDataList ActionSet)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
 using System.Linq;
@@ -115,7 +116,7 @@ namespace ClassLibraryGenericDevice
                 + "&channels=" + Uri.EscapeDataString(Channels));
 
             DateTime Epoch = new DateTime(1970, 1, 1);
-            var Fields = new System.Collections.Generic.List<GsCloudFieldDef>();
+            List<GsCloudFieldDef> Fields = new List<GsCloudFieldDef>();
             foreach (XmlElement Field in Data.SelectNodes("Field"))
             {
                 GsCloudFieldDef FieldDef = new GsCloudFieldDef { FieldId = Field.GetAttribute("Id"), FieldName = Field.GetAttribute("Name") };
